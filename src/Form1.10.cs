@@ -17,17 +17,6 @@ namespace IMU_SDK_TABBED
     {
         #region ENUM'S
 
-        /// <summary>
-        /// Only Success keeps the diagnostic read loop in ProcessTestComms going; any other status
-        /// ends it.
-        /// </summary>
-        enum ExitCode
-        {
-            Success = 0,
-            Failed = 1,
-            Skipped = 2,
-            Harderror = 3
-        };
 
         #endregion
 

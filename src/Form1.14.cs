@@ -44,7 +44,8 @@ namespace IMU_SDK_TABBED
 			IRS,               // IRS Device type
 			DSP1760U_1,               // DSP 1760U IMU device type
             DSP1760U_2,               // DSP 1760U IMU device type
-            DSP1760U_3                // DSP 1760U IMU device type
+            DSP1760U_3,                // DSP 1760U IMU device type
+            VG440CB_1P = IMU_1775, G_350N = IMU_1775, ADIS16485 = IMU_1775
         }
 
         /// <summary>
@@ -123,7 +124,8 @@ namespace IMU_SDK_TABBED
             IMU_SENSORS = 0,        // Reading IMU accelerometers and gyros
             IMU_HORIZON,            // Not used at this time 2176ir1
             IMU_LOGGING,            // Reading IMU logging 2466ir1, 2561ir1
-            IMU_DIAGS               // Reading IMU Diagnostics
+            IMU_DIAGS,               // Reading IMU Diagnostics
+            PAGED_WRITEABLE_ONLY = IMU_SENSORS
         }
 
         /// <summary>

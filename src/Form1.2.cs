@@ -35,12 +35,6 @@ namespace IMU_SDK_TABBED
         /// </summary>
         private Point pointSemiCustomFilterLocation = new Point(34, 648);
 
-        public SerialReadTypeEnum eSerialPortReadType
-        {
-            get;
-            set;
-        }
-
         private void Sleep(int iMilliSeconds)
         {
             Thread.Sleep(iMilliSeconds);
@@ -58,12 +52,6 @@ namespace IMU_SDK_TABBED
         public float[] rMagnetometerZDataSeries = new float[10];
         public DateTime[] rTempMagDateSeries = new DateTime[10];
 
-
-        public string strImuBITString
-        {
-            get;
-            set;
-        }
 
         public int intImuCrcError
         {
@@ -148,12 +136,6 @@ namespace IMU_SDK_TABBED
         double drRateDegCoeff = 2865.0;
         double drRateRadCoeff = 50.0;
         double drGyroCoeff = 1;
-
-        public int intPictureBoxErrorCount
-        {
-            get;
-            set;
-        }
 
         double[] rgAccelZoom =
         {
@@ -665,7 +647,7 @@ namespace IMU_SDK_TABBED
                         zCalcedCrcValue = crc.ComputeChecksum(zCrcBuffer);
 
                         // Flip bytes due to imu little/big endian issue.
-                        zCalcedCrcValue = ReverseUInt32Bytes(zCalcedCrcValue);
+                        zCalcedCrcValue = IMU.ReverseUInt32Bytes(zCalcedCrcValue);
  
                         // Counts CRC-checked frames only; BIT frames do not increment it.
                         form1Object.intLoggingMessageCount += 1;

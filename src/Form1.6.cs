@@ -317,7 +317,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 get the Magnetometer Values
                 *******************************/
-                if (intConnectionRetrys < 2 && (zImuDevice.eDevicetype == zSerialDeviceStruct.eDeviceType.FOG_DSP))
+                if (intConnectionRetrys < 2 && IsDspOrIrsDevice())
                 {
                     WriteSerialData(spSerialPort, "?mag" + "\r");
                     Sleep(1000);
@@ -817,11 +817,11 @@ namespace IMU_SDK_TABBED
                     ReadSerialPortDiag(spSerialPort, bLogString);
                     Sleep(1000);
                     Application.DoEvents();
-                    // A FOG_DSP unit is only taken out of the debug mode set at the start. Other
+                    // A DSP or IRS unit is only taken out of the debug mode set at the start. Other
                     // units get a hard restart, followed by 4 s of waiting in two halves with
                     // DoEvents between, so the form keeps repainting. The port buffers are then
                     // cleared to drop output sent while restarting.
-                    if (zImuDevice.eDevicetype == zSerialDeviceStruct.eDeviceType.FOG_DSP)
+                    if (IsDspOrIrsDevice())
                     {
                         WriteSerialData(spSerialPort, "=debug,0" + "\r");
                     }

@@ -5,8 +5,6 @@ using System.IO.Ports;
 using System.IO;
 
 
-using TestSystem_Object;
-using FastSerial;
 using System.Drawing;
 using System.Reflection.Emit;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -238,7 +238,7 @@ namespace IMU_SDK_TABBED
                         zImuDevice.zConfigSettings.strLinFmt = cbLinFormat.SelectedItem.ToString();
                         // Linear units are read only when the format is not "ACCEL". Otherwise
                         // strLinUnits keeps its previous value.
-                        if (this.zImuDevice.zConfigSettings.strLinFmt != "ACCEL")
+                        if (zImuDevice.zConfigSettings.strLinFmt != "ACCEL")
                         {
                             zImuDevice.zConfigSettings.strLinUnits = cbLinUnits.SelectedItem.ToString();
                         }
@@ -266,22 +266,22 @@ namespace IMU_SDK_TABBED
                 // line here shifts every later index on load.
                 using (StreamWriter outputFile = new StreamWriter(saveFileDialog1.FileName))
                 {
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strDataRate);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strFiltEnable);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strFiltTypeAccel);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strFiltTypeGyro);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strLinFmt);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strLinUnits);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strMsync);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strOutputFormat);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strRotFmt);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strRotUnits);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strTempUnits);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strBaudRate);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strDataRate);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strFiltEnable);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strFiltTypeAccel);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strFiltTypeGyro);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strLinFmt);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strLinUnits);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strMsync);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strOutputFormat);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strRotFmt);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strRotUnits);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strTempUnits);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strBaudRate);
                     // Index 12 is written but never read back on load, so the line has to stay to
                     // keep the later indices in place.
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strComPort);
-                    outputFile.WriteLine(this.zImuDevice.zConfigSettings.strFilttypeSelect);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strComPort);
+                    outputFile.WriteLine(zImuDevice.zConfigSettings.strFilttypeSelect);
                     outputFile.WriteLine(this.tbgA01.Text);
                     outputFile.WriteLine(this.tbgA02.Text);
                     outputFile.WriteLine(this.tbgB00.Text);

@@ -58,7 +58,7 @@ namespace IMU_SDK_TABBED
             // The checksum metadata entry decides the temperature scale: when it contains "100"
             // the raw count is in hundredths of a degree, so 2345 becomes 23.45 C; otherwise the
             // raw count is written as is.
-            if (zaMetadataArray[(int)IMU_NAV_METADATA_IDX.BIT2_CHECKSUM].Contains("100"))
+            if (zaMetadataArray[BIT2_CHECKSUM].Contains("100"))
                 {
                 degC = degC / 100;
             }

@@ -10,7 +10,7 @@ namespace IMU_SDK_TABBED
         public void ProcesImuParserRevBFrame(StreamWriter writeCsvFile, StreamWriter writeErrorFile, string strImuFrameString, byte uiByteFormatType, Form1 Form1Object)
         {
 
-            ztagRecBFrameStruct sRecordB = new ztagRecBFrameStruct();
+            IMU.ztagRecBFrameStruct sRecordB = new IMU.ztagRecBFrameStruct();
             CRC crc = new CRC();
             Byte[] byDecodedString = new byte[RECORD_A_SIZE];
             bool blnResult = true;
