@@ -25,7 +25,7 @@ namespace IMU_SDK_TABBED
         /// and reads the board back. Nothing is sent unless the answer is Yes and the current baud
         /// is one of the two allowed values.
         /// </summary>
-        public void ProcessConfigResetSettings(System.IO.Ports.SerialPort spSerialPort)
+        public void ProcessConfigResetSettings(SerialPort spSerialPort)
         {
             // Disabled for the whole operation so that messages pumped by Application.DoEvents
             // cannot start a second command on the same port.
@@ -243,7 +243,7 @@ namespace IMU_SDK_TABBED
         /// then re-reads the board. Nothing is written unless the filter values, bGoodValues and
         /// the data rate and baud pair all pass.
         /// </summary>
-        public void ProcessSetConfigSettings(System.IO.Ports.SerialPort spSerialPort)
+        public void ProcessSetConfigSettings(SerialPort spSerialPort)
         {
             pbConfigProgress.Value = 2;
             // Disabled while DoEvents runs below, so no other command can use the port at the same
@@ -1072,7 +1072,7 @@ namespace IMU_SDK_TABBED
         /// ReadTestFiltSerialPort into the file named in tbSelectTestFiltFileName. Streaming is
         /// stopped first and resumed afterward.
         /// </summary>
-        public void ProcessTestFilterComand(string strFilename, System.IO.Ports.SerialPort spSerialPort)
+        public void ProcessTestFilterComand(string strFilename, SerialPort spSerialPort)
         {
             tbIMUAlInOne.Enabled = false;
 

@@ -164,6 +164,7 @@ namespace IMU_SDK_TABBED
             // Per-file state is reset here so that first-frame handling runs again for each new
             // file.
             tsParseTime = new TimeSpan(0, 0, 0, 0, 0);
+            this.zImuDevice = zImuDevice;
 
             blnFirstRevAFrame = true;
             blnFirstRevBFrame = true;

@@ -15,6 +15,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
         Milliseconds
     }
 
+    public enum ScrollBarButtonStyles
+    {
+        None,
+        SmallScroll,
+        All
+    }
+
     public class Chart : Control
     {
         private static readonly Color[] SeriesColors = { Color.Red, Color.Green, Color.Blue };
@@ -180,9 +187,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
+    /// <summary>
+    /// The stand-in draws no scroll bars; it keeps what the program sets.
+    /// </summary>
     public class AxisScrollBar
     {
         public bool IsPositionedInside { get; set; }
+
+        public ScrollBarButtonStyles ButtonStyle { get; set; } = ScrollBarButtonStyles.All;
     }
 
     public class Cursor
