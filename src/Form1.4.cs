@@ -1059,7 +1059,7 @@ namespace IMU_SDK_TABBED
                         {
                             // The multi-line reply is flattened so that line breaks and commas
                             // both separate tokens.
-                            strFullVersionLine = strFullVersionLine.Replace( "\r\n", "," );
+                            strFullVersionLine = strFullVersionLine.Replace( Environment.NewLine, "," );
                             string []tokens = strFullVersionLine.Split( ',' );
 
                             if ( bGyroFiltEnable )
@@ -1134,7 +1134,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        strFullVersionLine = strFullVersionLine.Replace( "\r\n", "," );
+                        strFullVersionLine = strFullVersionLine.Replace( Environment.NewLine, "," );
                         string []tokens = strFullVersionLine.Split( ',' );
 
 						if (bAccelFiltEnable)

@@ -930,7 +930,7 @@ namespace IMU_SDK_TABBED
             this.btnIMUstatus.Name = "btnIMUstatus";
             this.btnIMUstatus.Size = new System.Drawing.Size(200, 30);
             this.btnIMUstatus.BackColor = System.Drawing.Color.LightGoldenrodYellow;
-            this.btnIMUstatus.Text = "Not Connected";
+            this.btnIMUstatus.Text = "Status";
             // 
             // tbDashStatus
             // 
@@ -5431,8 +5431,7 @@ namespace IMU_SDK_TABBED
             // 
             // Form1
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1200, 860);
             this.Controls.Add(this.tbIMUAlInOne);
             this.Controls.Add(this.pnlBanner);
@@ -5514,16 +5513,6 @@ namespace IMU_SDK_TABBED
             this.btnSensorsEnableZoom.Click += new System.EventHandler(this.btnSensorsEnableZoom_Click);
             this.btnSettingsSaveToFile.Click += new System.EventHandler(this.btnSettingsSaveToFile_Click);
             this.rbLoggingBinaryFile.CheckedChanged += new System.EventHandler(this.rbLoggingBinaryFile_CheckedChanged);
-            this.buttonResetZoom.Click += new System.EventHandler(this.buttonResetZoom_Click);
-            this.checkBoxShowMargin.CheckedChanged += new System.EventHandler(this.checkBoxShowMargin_CheckedChanged);
-            this.checkBoxZoomUI.CheckedChanged += new System.EventHandler(this.checkBoxZoomUI_CheckedChanged);
-            this.timerHeartBeat.Tick += new System.EventHandler(this.timerHeartBeat_Tick);
-            this.tmrProcessStatus.Tick += new System.EventHandler(this.tmrProcessStatus_Tick);
-            this.tmrSensorsTimeElapsed.Tick += new System.EventHandler(this.tmrSensorsTimeElapsed_Tick);
-            this.timerSettingsElapsedTime.Tick += new System.EventHandler(this.timerSettingsElapsedTime_Tick);
-            this.timerLoggingElapsed.Tick += new System.EventHandler(this.timerLoggingElapsed_Tick);
-            this.timerLoggingElapsedRecord.Tick += new System.EventHandler(this.timerLoggingElapsedRecord_Tick);
-            this.tmrParserTimer.Tick += new System.EventHandler(this.tmrParserTimer_Tick);
             this.tabDiagReport.ResumeLayout(false);
             this.tabDiagReport.PerformLayout();
             this.tabPageDiagGyro.ResumeLayout(false);

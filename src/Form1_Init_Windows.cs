@@ -721,7 +721,7 @@ namespace IMU_SDK_TABBED
                         else
                     {
                         //update default FC Matrix for accels
-                        sSerialString = sSerialString.Replace("\r\n", ",");
+                        sSerialString = sSerialString.Replace(Environment.NewLine, ",");
                         string[] sArrNewString = sSerialString.Split(',');
 
                         if (bAccelConstantsPresent)
@@ -779,7 +779,7 @@ namespace IMU_SDK_TABBED
                         else
                     {
                         //update default FC Matrix for Gyros
-                        sSerialString = sSerialString.Replace("\r\n", ",");
+                        sSerialString = sSerialString.Replace(Environment.NewLine, ",");
                         string[] sArrNewString = sSerialString.Split(',');
 
 
