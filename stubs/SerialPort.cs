@@ -1,7 +1,8 @@
 // Stand-in for SerialPort.DataReceived, compiled only off Windows: Mono never raises that event on
 // Linux. The program creates its ports as "new SerialPort()" inside its own namespace, so this
 // class is the one it uses. From the first subscription on, a background thread raises
-// DataReceived whenever the open port has new bytes waiting to be read, as the Windows driver does.
+// DataReceived whenever new bytes wait to be read, as the Windows driver does, and again every
+// 50 ms while bytes are left waiting: a pseudo-terminal's small buffer, once full, takes no more.
 using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
@@ -43,14 +44,16 @@ namespace IMU_SDK_TABBED
                 .GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialData) }, null)
                 .Invoke(new object[] { SerialData.Chars });
             int bytesLeft = 0;
+            int lastRaise = System.Environment.TickCount;
             while (true)
             {
                 try
                 {
                     int bytesWaiting = IsOpen ? BytesToRead : 0;
                     SerialDataReceivedEventHandler handler = dataReceived;
-                    if (bytesWaiting > bytesLeft && handler != null)
+                    if (handler != null && bytesWaiting > 0 && (bytesWaiting > bytesLeft || System.Environment.TickCount - lastRaise > 50))
                     {
+                        lastRaise = System.Environment.TickCount;
                         handler(this, args);
                         bytesLeft = IsOpen ? BytesToRead : 0;
                     }
