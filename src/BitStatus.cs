@@ -28,13 +28,10 @@ namespace IMU_SDK_TABBED
         {
             Text = "BIT Status";
             ClientSize = new System.Drawing.Size(420, 560);
-            TextBox tbBitStatus = new TextBox();
-            tbBitStatus.Multiline = true;
-            tbBitStatus.ReadOnly = true;
-            tbBitStatus.ScrollBars = ScrollBars.Vertical;
-            tbBitStatus.Dock = DockStyle.Fill;
-            tbBitStatus.Lines = DecodeBitRecord(form1Object.strImuBITString, zUnitGen).ToArray();
-            Controls.Add(tbBitStatus);
+            ListBox lbBitStatus = new ListBox();
+            lbBitStatus.Dock = DockStyle.Fill;
+            lbBitStatus.Items.AddRange(DecodeBitRecord(form1Object.strImuBITString, zUnitGen).ToArray());
+            Controls.Add(lbBitStatus);
             base.OnLoad(e);
         }
 
