@@ -97,7 +97,14 @@ namespace IMU_SDK_TABBED
                 SetText(tbDashAccelX, aX.ToString("0.0000"));
                 SetText(tbDashAccelY, aY.ToString("0.0000"));
                 SetText(tbDashAccelZ, aZ.ToString("0.0000"));
-                pictureBox1.BeginInvoke(new MethodInvoker(() => pictureBox1.Invalidate()));
+                if (pictureBox1.InvokeRequired)
+                {
+                    pictureBox1.BeginInvoke(new MethodInvoker(() => pictureBox1.Invalidate()));
+                }
+                else
+                {
+                    pictureBox1.Invalidate();
+                }
             }
         }
 

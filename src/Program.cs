@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("IMU.Tests")]
+
 namespace IMU_SDK_TABBED
 {
     static class Program

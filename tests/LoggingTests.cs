@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IMU_SDK_TABBED.Tests
+{
+    [Collection("unit")]
+    public class LoggingTests
+    {
+        private readonly ImuFixture unit;
+
+        public LoggingTests(ImuFixture unit)
+        {
+            this.unit = unit;
+        }
+
+        private static string[] Convert(Form1 form, byte[] log, out string errors)
+        {
+            string csv = Path.GetTempFileName(), error = Path.GetTempFileName();
+            Form1.zSerialDeviceStruct device = new Form1.zSerialDeviceStruct { uiByteArray = new byte[56], iFirstDataPacket = true };
+            using (BinaryReader reader = new BinaryReader(new MemoryStream(log)))
+            using (StreamWriter csvWriter = new StreamWriter(csv))
+            using (StreamWriter errorWriter = new StreamWriter(error))
+            {
+                new ImuBinaryParser().ProcessParseFile(reader, csvWriter, errorWriter, device, form, "");
+            }
+            errors = File.ReadAllText(error);
+            return File.ReadAllLines(csv);
+        }
+
+        private static byte[] Page(int index, string text)
+        {
+            List<byte> page = new List<byte> { 0xFE, 0x81, 0xFF, 0xDA, (byte)index };
+            page.AddRange(Encoding.ASCII.GetBytes(text));
+            while (page.Count < 32)
+            {
+                page.Add(0x03);
+            }
+            return page.ToArray();
+        }
+
+        [Fact]
+        public void RecordingFromTheUnitConvertsToCsv()
+        {
+            unit.Call("btnLoggingSaveFile_Click");
+            string bin = unit.Get<TextBox>("tbLoggingSaveBinaryFile").Text.Replace('\\', '/');
+            unit.Call("btnLoggingStart_Click");
+            System.Threading.Thread.Sleep(2000);
+            unit.Call("btnLoggingStop_Click");
+
+            unit.FileNames.Enqueue(bin);
+            unit.Call("btnOpenBinaryFile_Click");
+            unit.Call("btnDCConvertLogFile_Click");
+
+            string[] csv = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(bin), Path.GetFileName(bin).Replace("bin", "csv")));
+            Assert.Equal("Device Type,1775 IMU", csv[1]);
+            Assert.Equal("Output Format,A-standard", csv[4]);
+            Assert.StartsWith("Type,Time,Gyro X", csv[18]);
+            Assert.StartsWith("A,00:00:00:010,", csv[19]);
+            Assert.Equal(12, csv[19].Split(',').Length);
+        }
+
+        [Fact]
+        public void ConversionTimesFramesByTheLoggedRateAndListsCrcAndSequenceErrors()
+        {
+            byte[] frame = LivePathTests.FrameA.FromHex();
+            byte[] badCrc = (LivePathTests.FrameA.Substring(0, 70) + "C8").FromHex();
+            byte[] log = Page(1, "1775 IMU").Concat(Page(5, "750")).Concat(Page(12, "Celsius 100"))
+                .Concat(frame).Concat(frame).Concat(frame).Concat(frame).Concat(badCrc).Concat(new byte[] { 0xFE }).ToArray();
+
+            string errors;
+            string[] csv = Convert(unit.Form, log, out errors);
+
+            Assert.Equal(new[] { "Device Type,1775 IMU", "Data Rate,750", "Temperature Units,Celsius 100" }, csv.Take(3));
+            // 750 Hz is 1 1/3 ms a frame; the first frame is not written.
+            Assert.Equal(new[] { "00:00:00:001", "00:00:00:002", "00:00:00:004", "00:00:00:005" }, csv.Skip(3).Select(l => l.Split(',')[1]));
+            Assert.Equal("25", csv[3].Split(',')[8]);
+            Assert.Contains("Bad CRC!", errors);
+            Assert.Contains("Seq Number 0 doesn't match expected 1.", errors);
+        }
+
+        [Fact]
+        public void PlaybackPlotsACsvLog()
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "imu_playback_test.csv");
+            string[] header = { "IMU Log,", "Device Type,1775 IMU", "Serial Number,1", "Date,1", "Output Format,A-standard",
+                "Data Rate,100", "Gyro Filter,CHEBY2", "Rotation Format,DELTA", "Rotation Units,RADIANS", "Accel Filter,CHEBY2",
+                "Linear Format,ACCEL", "Linear Units,g", "Temperature Units,CELSIUS", "Filter Enable,ENABLED", "MSYNC,IMU",
+                "Baud Rate,921600", "", "", "Type,Time" };
+            File.WriteAllLines(csv, header.Concat(new[]
+            {
+                "A,00:00:00:010,1.0E-003,2.0E-003,3.0E-003,0.0E+000,0.0E+000,1.0E+000,25,77,1,0",
+                "A,00:00:00:020,1.5E-003,2.0E-003,3.0E-003,0.0E+000,0.0E+000,1.0E+000,26,77,2,0"
+            }));
+            unit.FileNames.Enqueue(csv);
+            unit.Call("btnSensorsPlayback_Click");
+
+            Assert.Equal(2, unit.Form.GyroSensorChart.Series[0].Points.Count);
+            Assert.Equal(0.0015, unit.Form.GyroSensorChart.Series[0].Points[1].YValues[0], 6);
+            Assert.Equal(1.0, unit.Form.AccelSensorChart.Series[2].Points[0].YValues[0], 6);
+            Assert.Equal(26.0, unit.Form.TempSensorChart.Series[0].Points[1].YValues[0], 6);
+            Assert.DoesNotContain(unit.Messages, m => m.Contains("Outdated"));
+            unit.Call("btnExitPlayback_Click");
+        }
+    }
+}
