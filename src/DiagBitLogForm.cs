@@ -11,10 +11,9 @@ namespace IMU_SDK_TABBED
         {
             Text = "Diagnostics Log";
             ClientSize = new System.Drawing.Size(760, 560);
-            TextBox tbLog = new TextBox();
-            tbLog.Multiline = true;
+            RichTextBox tbLog = new RichTextBox();
             tbLog.ReadOnly = true;
-            tbLog.ScrollBars = ScrollBars.Both;
+            tbLog.ScrollBars = RichTextBoxScrollBars.Both;
             tbLog.WordWrap = false;
             tbLog.Dock = DockStyle.Fill;
             tbLog.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9F);
