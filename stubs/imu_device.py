@@ -4,6 +4,7 @@
 It links the pty's slave where Mono's SerialPort.GetPortNames() lists it (default /dev/ttyUSB0)
 and answers only while the port is set to its own baud rate, as a real unit does. Outside debug
 mode it streams A, B or C frames at its data rate; after =debug,1 it answers the text commands.
+A stream frame goes out whole while the port's input queue stays below 4096 bytes, else drops whole.
 Reply lines end with LF. Run: python3 stubs/imu_device.py [--link PATH] [--baud N] [--gen2]
 """
 import argparse, errno, fcntl, math, os, select, signal, struct, sys, termios, time, tty
@@ -63,6 +64,9 @@ class Device:
         except OSError as e:
             if e.errno not in (errno.EAGAIN, errno.EIO):
                 raise
+
+    def queued(self):
+        return struct.unpack('i', fcntl.ioctl(self.slave, termios.TIOCINQ, b'\0\0\0\0'))[0]
 
     def reply(self, *lines):
         self.write(''.join(line + '\n' for line in lines).encode('ascii'))
@@ -196,7 +200,11 @@ class Device:
                 self.credit += int(self.settings['dr']) / 100.0
                 count, self.credit = int(self.credit), self.credit - int(self.credit)
                 if self.streaming:
-                    self.write(b''.join(f for f in (self.frame(time.time()) for _ in range(count)) if f))
+                    queued = self.queued()
+                    for f in (self.frame(time.time()) for _ in range(count)):
+                        if f and queued + len(f) < 4096:
+                            self.write(f)
+                            queued += len(f)
 
 
 def main():
