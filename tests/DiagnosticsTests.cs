@@ -70,6 +70,18 @@ namespace IMU_SDK_TABBED.Tests
         }
 
         [Fact]
+        public void ViewGyroDiagsInsertsItsTabAndRemovesItAgain()
+        {
+            TabControl tabs = unit.Get<TabControl>("tbIMUAlInOne");
+            TabPage page = unit.Get<TabPage>("tabPageDiagGyro");
+            unit.Call("btnViewGyroDiags_Click");
+            Assert.Equal(3, tabs.TabPages.IndexOf(page));
+
+            unit.Call("btnViewGyroDiags_Click");
+            Assert.DoesNotContain(page, tabs.TabPages.Cast<TabPage>());
+        }
+
+        [Fact]
         public void HexTextMustHoldWholeBytes()
         {
             Assert.Equal(new byte[] { 0xFE, 0x81 }, "FE81".FromHex());

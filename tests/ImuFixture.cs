@@ -27,6 +27,8 @@ namespace IMU_SDK_TABBED.Tests
         {
             device = StartDevice("/dev/ttyUSB8", 921600);
             Form = new Form1();
+            // The program shows its window: the form's own Invoke calls need its handle.
+            Form.Handle.ToString();
             Application.Idle += AnswerDialogs;
         }
 
@@ -59,6 +61,19 @@ namespace IMU_SDK_TABBED.Tests
         public void Set(string field, object value)
         {
             typeof(Form1).GetField(field, Any).SetValue(Form, value);
+        }
+
+        /// <summary>
+        /// Lets the stream and the form's timers run for a while, pumping messages as the
+        /// program's message loop would.
+        /// </summary>
+        public void Run(int milliseconds)
+        {
+            for (int start = Environment.TickCount; Environment.TickCount - start < milliseconds; )
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
 
         private void AnswerDialogs(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 
 namespace IMU_SDK_TABBED.Tests
@@ -69,6 +70,51 @@ namespace IMU_SDK_TABBED.Tests
         public void CrcIsMostSignificantBitFirst()
         {
             Assert.Equal(0x0376E6E7u, new CRC().ComputeChecksum(System.Text.Encoding.ASCII.GetBytes("123456789")));
+        }
+
+        [Fact]
+        public void DashboardConnectShowsAttitudeAndAccelerationFromTheUnit()
+        {
+            TextBox[] boxes = { unit.Form.tbRoll, unit.Get<TextBox>("tbPitch"), unit.Get<TextBox>("tbYaw"),
+                unit.Get<TextBox>("tbDashAccelX"), unit.Get<TextBox>("tbDashAccelY"), unit.Get<TextBox>("tbDashAccelZ") };
+            foreach (TextBox box in boxes)
+            {
+                box.Text = "";
+            }
+            unit.Call("btnMainSerialConnect_Click_1");
+            unit.Run(2000);
+            unit.Call("tbIMUAlInOne_Deselecting", null, new TabControlCancelEventArgs(null, 0, false, TabControlAction.Deselecting));
+
+            Assert.All(boxes, box => double.Parse(box.Text));
+            Assert.InRange(double.Parse(boxes[5].Text), 0.99, 1.01);
+        }
+
+        [Fact]
+        public void SensorsChartTheStreamFromStartUntilStop()
+        {
+            unit.Call("btnSensorStart_Click");
+            unit.Run(2000);
+            unit.Call("btnSensorsStop_Click");
+
+            Assert.Contains(unit.Form.GyroSensorChart.Series[0].Points, p => p.YValues[0] != 0);
+            Assert.Contains(unit.Form.AccelSensorChart.Series[2].Points, p => p.YValues[0] > 0.99 && p.YValues[0] < 1.01);
+            Assert.Contains(unit.Form.TempSensorChart.Series[0].Points, p => p.YValues[0] != 0);
+            int points = unit.Form.GyroSensorChart.Series[0].Points.Count;
+            unit.Run(500);
+            Assert.Equal(points, unit.Form.GyroSensorChart.Series[0].Points.Count);
+
+            ComboBox comboBoxTo = unit.Get<ComboBox>("comboBoxTo");
+            unit.Call("btnSensorsEnableZoom_Click");
+            comboBoxTo.SelectedIndex = -1;
+            unit.Get<ComboBox>("comboBoxFrom").SelectedIndex = 2;
+            Assert.Equal("50", comboBoxTo.Text);
+            unit.Call("btnSensorsEnableZoom_Click");
+
+            CheckBox checkBoxShowMargin = unit.Get<CheckBox>("checkBoxShowMargin");
+            checkBoxShowMargin.Checked = false;
+            Assert.All(new[] { unit.Form.AccelSensorChart, unit.Form.GyroSensorChart, unit.Form.MagSensorChart, unit.Form.TempSensorChart },
+                chart => Assert.False(chart.ChartAreas["Default"].AxisX.IsMarginVisible));
+            checkBoxShowMargin.Checked = true;
         }
 
         [Fact]

@@ -65,6 +65,22 @@ namespace IMU_SDK_TABBED.Tests
         }
 
         [Fact]
+        public void LiveStreamShowsTheUnitsFramesUntilStopped()
+        {
+            unit.Call("btnLoggingLiveStreamStart_Click");
+            unit.Run(2000);
+
+            Assert.Equal("77", unit.Form.tbStatus.Text);
+            Assert.InRange(int.Parse(unit.Form.tbSeqNumber.Text), 0, 127);
+            Assert.Matches("^[0-9A-F]+$", unit.Form.tbCheckSum.Text);
+            Assert.InRange(double.Parse(unit.Form.tbGyroX.Text), -0.001, 0.001);
+            Assert.InRange(double.Parse(unit.Form.tbAccelZ.Text), 0.99, 1.01);
+
+            unit.Call("btnLoggingLiveStreamStop_Click");
+            Assert.EndsWith("Stopping Live Data Stream\r\n", unit.Get<TextBox>("tbLoggingMessages").Text);
+        }
+
+        [Fact]
         public void ConversionTimesFramesByTheLoggedRateAndListsCrcAndSequenceErrors()
         {
             byte[] frame = LivePathTests.FrameA.FromHex();

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -57,6 +58,20 @@ namespace IMU_SDK_TABBED.Tests
             unit.Call("btnCfgLoad_Click");
 
             Assert.Equal("Degrees", cbRotUnits.Text);
+        }
+
+        [Fact]
+        public void TestFilterWritesOnlyTheUnitsLines()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "imu_testfilt_test.txt");
+            File.Delete(path);
+            unit.FileNames.Enqueue(path);
+            Start("rbTestFilter");
+
+            string[] lines = File.ReadAllLines(path).Where(l => l != "").ToArray();
+            Assert.Equal(21, lines.Length);
+            Assert.Equal("0,1.000000", lines[0]);
+            Assert.Equal("Gyro filter test complete", lines[20]);
         }
 
         [Fact]
