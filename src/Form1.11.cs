@@ -855,11 +855,8 @@ namespace IMU_SDK_TABBED
               string fileName = fileInfo.Name;
               long fileLength = fileInfo.Length;
 
-              //String Manip the file name to remove BIN and replace with CSV  
-              String saveFileName = fileInfo.Name.Replace("bin", "csv");
-
-              //Append to directory
-              String saveFile = fileDirec + "\\" + saveFileName;
+              //The CSV goes to the name chosen with CSV File... or shown by Binary File...
+              String saveFile = zImuDevice.IMUParseCsvFileName;
 
               //Make a similar errorfile named the same as the CSV output
               String errorFileName = fileInfo.Name.Replace(".bin", "_" + "Error.txt");
@@ -872,7 +869,7 @@ namespace IMU_SDK_TABBED
 
             // Device stats are reset so the CRC and sequence counts reported after conversion come
             // from this file alone.
-            SetDeviceStatsInit(zImuDevice);
+            SetDeviceStatsInit();
 
             //Initialize first packet Boolean to start status
             zImuDevice.iFirstDataPacket = true;

@@ -81,9 +81,9 @@ namespace IMU_SDK_TABBED
             {
                 this.tbHSReaderBinaryConvertFile.Text = openFileDialog1.FileName;
                 zImuDevice.IMUParseBinaryFileName = openFileDialog1.FileName;
-                // Every "bin" in the whole path is replaced, not just the extension. For example,
+                // The CSV name is the binary's path with its extension changed. For example,
                 // Logging_01.bin gives Logging_01.csv.
-                this.tblParsedCsvFile.Text = this.tbHSReaderBinaryConvertFile.Text.Replace("bin", "csv");
+                this.tblParsedCsvFile.Text = Path.ChangeExtension(this.tbHSReaderBinaryConvertFile.Text, ".csv");
                 zImuDevice.IMUParseCsvFileName = tblParsedCsvFile.Text;           
             }
 
@@ -101,7 +101,7 @@ namespace IMU_SDK_TABBED
 
             if (this.tbHSReaderBinaryConvertFile.Text != "" || tbHSReaderBinaryConvertFile.Text != null)
             {
-                this.tblParsedCsvFile.Text = this.tbHSReaderBinaryConvertFile.Text.Replace("bin", "csv");
+                this.tblParsedCsvFile.Text = Path.ChangeExtension(this.tbHSReaderBinaryConvertFile.Text, ".csv");
             }
 
             // The default name includes the device serial number, which is empty or stale if no

@@ -54,14 +54,29 @@ namespace IMU_SDK_TABBED.Tests
 
             unit.FileNames.Enqueue(bin);
             unit.Call("btnOpenBinaryFile_Click");
+            string chosen = Path.Combine(Path.GetDirectoryName(bin), "parsed_" + Path.GetFileNameWithoutExtension(bin) + ".csv");
+            unit.FileNames.Enqueue(chosen);
+            unit.Call("btnOpenCsvFile_Click");
             unit.Call("btnDCConvertLogFile_Click");
 
-            string[] csv = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(bin), Path.GetFileName(bin).Replace("bin", "csv")));
+            string[] csv = File.ReadAllLines(chosen);
             Assert.Equal("Device Type,1775 IMU", csv[1]);
             Assert.Equal("Output Format,A-standard", csv[4]);
             Assert.StartsWith("Type,Time,Gyro X", csv[18]);
             Assert.StartsWith("A,00:00:00:010,", csv[19]);
             Assert.Equal(12, csv[19].Split(',').Length);
+
+            // Binary File... alone: the CSV goes beside the .bin, also in a folder named with "bin",
+            // and a second conversion in one session gives the same rows.
+            string folder = Path.Combine(Path.GetTempPath(), "imu_bin_logs");
+            Directory.CreateDirectory(folder);
+            string copy = Path.Combine(folder, Path.GetFileName(bin));
+            File.Copy(bin, copy, true);
+            File.Delete(Path.ChangeExtension(copy, ".csv"));
+            unit.FileNames.Enqueue(copy);
+            unit.Call("btnOpenBinaryFile_Click");
+            unit.Call("btnDCConvertLogFile_Click");
+            Assert.Equal(csv.Skip(18), File.ReadAllLines(Path.ChangeExtension(copy, ".csv")).Skip(18));
         }
 
         [Fact]
