@@ -15,6 +15,7 @@ namespace IMU_SDK_TABBED
         private int[] bauds = new int[] {  9600,19200,38400, 57600 , 115200, 460800, 576000,921600,4147200 };
         private bool bRxData;
         private bool bRxDebugString;
+        private string szRxText = "";
 
         public static string portFound { get; set; }
         public static int baudFound { get; set; }
@@ -43,6 +44,7 @@ namespace IMU_SDK_TABBED
 
                             bRxData = false;
                             bRxDebugString = false;
+                            szRxText = "";
                              WriteSerialAutoDetectData(port, "=debug,1\r");
                              Sleep(60);
                                // Both flags come from the event handler on another thread; the 60
@@ -115,6 +117,8 @@ namespace IMU_SDK_TABBED
 
     private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
      {
+          try
+          {
             if (port.IsOpen)
          {
                int bytes = port.BytesToRead;
@@ -124,15 +128,21 @@ namespace IMU_SDK_TABBED
                  byte[] receivedData = new byte[bytes];
                  port.Read(receivedData, 0, receivedData.Length);
                      bRxData = true;
-                   // A reply split across two reads may never contain the whole string in one
-                   // buffer.
-                   if (System.Text.Encoding.UTF8.GetString(receivedData).Contains("DEBUG,1"))
+                   // The text of every read since the last command is kept, so a reply split
+                   // across two reads is still found.
+                   szRxText += System.Text.Encoding.UTF8.GetString(receivedData);
+                   if (szRxText.Contains("DEBUG,1"))
                    {
                     bRxDebugString = true;
                    }
                  
             }//if bytes
           }  // if port is open
+          }
+          catch (Exception)
+          {
+              // The scan closed the port between the open check and the read.
+          }
      }
 
 

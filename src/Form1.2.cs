@@ -401,17 +401,18 @@ namespace IMU_SDK_TABBED
             }
             catch
             {
-                zImuDevice.strUUTComPort.PortName = cbComboBox.Items[0].ToString();
-
-                zImuDevice.strUUTComPort.BaudRate = 921600;
-                zImuDevice.strUUTComPort.Parity = Parity.None;
-                zImuDevice.strUUTComPort.DataBits = 8;
-                zImuDevice.strUUTComPort.StopBits = StopBits.One;
-                zImuDevice.strUUTComPort.ReadTimeout = 1000;
-                zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
-
-                zImuDevice.uiByteArray = new byte[56];
             }
+
+            zImuDevice.strUUTComPort.PortName = cbComboBox.Items[0].ToString();
+
+            zImuDevice.strUUTComPort.BaudRate = 921600;
+            zImuDevice.strUUTComPort.Parity = Parity.None;
+            zImuDevice.strUUTComPort.DataBits = 8;
+            zImuDevice.strUUTComPort.StopBits = StopBits.One;
+            zImuDevice.strUUTComPort.ReadTimeout = 1000;
+            zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
+
+            zImuDevice.uiByteArray = new byte[56];
         }
 
         //
@@ -424,9 +425,8 @@ namespace IMU_SDK_TABBED
             {
                 bool blnExistant = File.Exists(strFilename);
 
-                // OpenOrCreate neither truncates nor appends. An existing file is overwritten from
-                // its first byte, and any older bytes past the new data stay in place.
-                System.IO.BinaryWriter zDataFileAdd = new BinaryWriter(new FileStream(strFilename, FileMode.OpenOrCreate));
+                // Create truncates an existing file, so no older bytes remain past the new data.
+                System.IO.BinaryWriter zDataFileAdd = new BinaryWriter(new FileStream(strFilename, FileMode.Create));
 
                 zImuDevice.IMUBinaryFileName = strFilename;
                 zImuDevice.IMUBinaryiFileHandleName = zDataFileAdd;
@@ -494,7 +494,7 @@ namespace IMU_SDK_TABBED
                 try
                 {
                     //Save the data in the Buffer.
-                    bytecount = zPort.Read(rBuffer, 0, intBytesInBuffer - 1);
+                    bytecount = zPort.Read(rBuffer, 0, intBytesInBuffer);
 
                     for (intDataByte = 0; intDataByte <= (bytecount - 1); intDataByte++)
                     {
@@ -556,9 +556,9 @@ namespace IMU_SDK_TABBED
             
             try
             {
-                // & does not short-circuit, so bFindImuHeader sees every byte while
-                // unsynchronised, even after a header has already been found.
-                if (!zSerialDevice.bSynchronized && !zSerialDevice.bHeaderFound & bFindImuHeader(uiDataByte, ref zSerialDevice))
+                // bFindImuHeader sees a byte only while no header is found, so a header-like
+                // pattern inside a frame cannot change the frame size or format.
+                if (!zSerialDevice.bSynchronized && !zSerialDevice.bHeaderFound && bFindImuHeader(uiDataByte, ref zSerialDevice))
                 {
                     zSerialDevice.bHeaderFound = true;
 
@@ -675,9 +675,7 @@ namespace IMU_SDK_TABBED
                         zNewSeqByteNum = zSerialDevice.uiByteArray[zSerialDevice.intSeqNumberByte];
 
                         byte ui8CurrAppSeqNum = 0;
-                        ui8CurrAppSeqNum = zSerialDevice.uiByteArray[27];
-
-                        zSerialDevice.uiByteSequenceNum = zNewSeqByteNum;
+                        ui8CurrAppSeqNum = zNewSeqByteNum;
 
                         if (zSerialDevice.uiByteSequenceNum != zNewSeqByteNum)
                         {
@@ -691,19 +689,19 @@ namespace IMU_SDK_TABBED
                                 
                                 form1Object.intImuSeqNumError += 1;
                             }
+                        }
 
-                            zSerialDevice.uiByteSequenceNum = ui8CurrAppSeqNum;
-                            
-                            // The expected next value wraps from 255 to 0, because Convert.ToByte
-                            // throws on 256.
-                            if (zSerialDevice.uiByteSequenceNum == 255)
-                            {
-                                zSerialDevice.uiByteSequenceNum = 0;
-                            }
-                            else
-                            {
-                                zSerialDevice.uiByteSequenceNum = Convert.ToByte(zSerialDevice.uiByteSequenceNum + 1);
-                            }
+                        // The next expected value follows the received one, whether or not it
+                        // matched, and wraps from 127 to 0 as the unit counts.
+                        zSerialDevice.uiByteSequenceNum = ui8CurrAppSeqNum;
+
+                        if (zSerialDevice.uiByteSequenceNum == ImuBinaryParser.MAX_SEQ_NUMBER - 1)
+                        {
+                            zSerialDevice.uiByteSequenceNum = 0;
+                        }
+                        else
+                        {
+                            zSerialDevice.uiByteSequenceNum = Convert.ToByte(zSerialDevice.uiByteSequenceNum + 1);
                         }
                     }
                     else
@@ -730,6 +728,7 @@ namespace IMU_SDK_TABBED
 
                         // Signal the calling process that a full frame available for processing.
                         blnIsFullFrame = true;
+                        zSerialDevice.zDeviceStats.intUUTValidFrames += 1;
 
                         //
                         // Move pristine memory buffer to new location for calling function - 
@@ -1063,12 +1062,10 @@ namespace IMU_SDK_TABBED
         // Update the filenames based on device data  
         private void SetDeviceFileNames(string strDeviceType)
         {
-            // hh is the 12-hour clock with no AM/PM marker. Two runs in the same minute of the
-            // morning and evening produce the same names, and the diagnostics files are then
-            // appended to.
-            string strTimeStamp = DateTime.Now.ToString("MM_dd_yy_hh_mm");
+            // HH is the 24-hour clock, so runs in the morning and evening get different names.
+            string strTimeStamp = DateTime.Now.ToString("MM_dd_yy_HH_mm");
 
-            strTimeStamp = DateTime.Now.ToString("MM_dd_yy_hh_mm");
+            strTimeStamp = DateTime.Now.ToString("MM_dd_yy_HH_mm");
 
 
             // Name pattern: DIAG_REPORT_<device type>_<serial number>_<timestamp>.txt in the

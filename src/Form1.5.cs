@@ -193,8 +193,9 @@ namespace IMU_SDK_TABBED
             foreach (string port in SerialPort.GetPortNames())
                 cbConfigComPort.Items.Add(port);
 
-            //first item size
-            cbConfigComPort.SelectedItem = cbConfigComPort.Items[0];
+            //first item size, where the computer has a serial port
+            if (cbConfigComPort.Items.Count > 0)
+                cbConfigComPort.SelectedItem = cbConfigComPort.Items[0];
             //second item size
             cbConfigBaudRate.SelectedItem = cbConfigBaudRate.Items[0];
         }
@@ -532,12 +533,9 @@ namespace IMU_SDK_TABBED
                 {
                     while (ChartObject.Series[0].Points.Count > intPointRemove)
                     {
-                        if (zImuDevice.zConfigSettings.strOutputFormat.Contains("c-optional"))
-                        {
-                            ChartObject.Series[0].Points.RemoveAt(0);
-                            ChartObject.Series[1].Points.RemoveAt(0);
-                            ChartObject.Series[2].Points.RemoveAt(0);
-                        }
+                        ChartObject.Series[0].Points.RemoveAt(0);
+                        ChartObject.Series[1].Points.RemoveAt(0);
+                        ChartObject.Series[2].Points.RemoveAt(0);
                     }
                 }
                 ChartObject.Invalidate();
@@ -754,9 +752,8 @@ namespace IMU_SDK_TABBED
         {
             string strMessage = string.Empty;
             int intBytesToRead = 0;
-            // sb is local here, so only lines completed within this one read are kept. Bytes after
-            // the last newline are dropped when the method returns.
-            string sb = string.Empty;
+            // sb is shared and is not cleared between calls, so a line split across two reads is
+            // joined before it is kept.
             if (!spSerialPort.IsOpen)
             {
                 return ExitCode.PortClosed;
@@ -773,10 +770,10 @@ namespace IMU_SDK_TABBED
                 foreach (var b in buffer)
                 {
                     char character = (char)b;
-                    sb += character;
+                    sb.Append(character);
                     if ('\n' == character)
                     {
-                        strMessage = sb;
+                        strMessage = sb.ToString();
                         // This holds only the most recent complete line.
                         strDiagReadString = strMessage;
                         // Lines are concatenated only while gyro diagnostic collection is on. The
@@ -786,7 +783,7 @@ namespace IMU_SDK_TABBED
                             strReadMultiString += strMessage;
                         }
                         // reset stringbuilder contents
-                        sb = string.Empty;
+                        sb.Length = 0;
                         intBytesToRead = 0;
                     }
                 }

@@ -1104,8 +1104,8 @@ namespace IMU_SDK_TABBED
 
                         }
 
-                        //print cb temp only once every 10 packets for high data rates
-                        if (intDownSampleCount == 10)
+                        //print cb temp only once every 10 packets for high data rates, every packet up to 100 Hz
+                        if (intDownSampleCount == 10 || i16DataRate <= 100)
                         {
                             form1Object.SetText(form1Object.tbTempSensor, zaImuFrame.rTemperatureMagData.ToString());
                         }
@@ -1114,7 +1114,7 @@ namespace IMU_SDK_TABBED
                     }//Magentometer X
                     else if (1 == iFormat)
                     {
-                        if (intDownSampleCount == 10)
+                        if (intDownSampleCount == 10 || i16DataRate <= 100)
                         {
                             form1Object.SetText(form1Object.tbMagSensorX, zaImuFrame.rTemperatureMagData.ToString());
                         }
@@ -1122,7 +1122,7 @@ namespace IMU_SDK_TABBED
                     }// Magnetometer Y
                     else if (2 == iFormat)
                     {
-                        if (intDownSampleCount == 10)
+                        if (intDownSampleCount == 10 || i16DataRate <= 100)
                         {
                             form1Object.SetText(form1Object.tbMagSensorY, zaImuFrame.rTemperatureMagData.ToString());
                         }
@@ -1130,7 +1130,7 @@ namespace IMU_SDK_TABBED
                     }//Magnetometer Z
                     else if (3 == iFormat)
                     {
-                        if (intDownSampleCount == 10)
+                        if (intDownSampleCount == 10 || i16DataRate <= 100)
                         {
                             form1Object.SetText(form1Object.tbMagSensorZ, zaImuFrame.rTemperatureMagData.ToString());
                         }
@@ -1656,17 +1656,11 @@ namespace IMU_SDK_TABBED
 					{
 						blnBitCheckError = true;
 					}
-					// This drives the same indicator as byte 0 bit 0. Because it runs later, the
-					// indicator finally shows this bit, and byte 0's result only flickers briefly.
+					// Gyro A's SLD temperature has no indicator of its own.
 					if ((ucaBitStatus[2] & 0x04) == 0)
 					{
-                        form1Object.SetPictureBox(form1Object.pbGyroX_Laser, false);
 						blnBitCheckError = true;
 					}
-                    else
-                    {
-                        form1Object.SetPictureBox(form1Object.pbGyroX_Laser, true);
-                    }
 					if ((ucaBitStatus[2] & 0x02) == 0)
 					{
 						blnBitCheckError = true;
@@ -1931,9 +1925,8 @@ namespace IMU_SDK_TABBED
 				}
 				else
 				{
-					// Reports on the console only. The first value is the frame struct's CRC
-					// field, which is never filled for BIT records.
-					System.Console.Write("Received checksum: {0:D}. Calculated: {1:D}.\n", zaImuFrame.ui32CRC, ucCS1);
+					// Reports on the console only.
+					System.Console.Write("Received checksum: {0:D}. Calculated: {1:D}.\n", ucCS1, ucCS2);
 				}
 			}
 			catch

@@ -239,10 +239,9 @@ namespace IMU_SDK_TABBED
 
             try
             {
-                // Because & binds tighter than &&, bFindImuHeader runs for every byte while
-                // unsynchronized, even after a header has been found. Its tag state therefore
-                // keeps advancing during frame collection.
-                if (zSerialDevice.bSynchronized == false && zSerialDevice.bHeaderFound == false & bFindImuHeader(uiDataByte, ref zSerialDevice))
+                // bFindImuHeader runs only while no header is found, so a header-like pattern
+                // inside a frame cannot change the frame size or format type.
+                if (zSerialDevice.bSynchronized == false && zSerialDevice.bHeaderFound == false && bFindImuHeader(uiDataByte, ref zSerialDevice))
                 {
                     zSerialDevice.bHeaderFound = true;
                     // The header bytes were consumed by the state machine, so they are written
@@ -425,9 +424,9 @@ namespace IMU_SDK_TABBED
         }
 
         /// <summary>
-        /// Reads the first 8 hex characters as a float stored least-significant byte first. For
-        /// example, "0000803F" becomes bytes 3F 80 00 00 as a big-endian value, which is 1.0f.
-        /// Fewer than 8 characters throws; extra characters are ignored.
+        /// Reads the first 8 hex characters as a float stored most significant byte first, as the
+        /// frames carry it: the bytes are reversed for BitConverter on a little-endian machine, so
+        /// "3F800000" gives 1.0f. Fewer than 8 characters throws; extra characters are ignored.
         /// </summary>
         public Single rProcessFloatValueFromString(string strHexString)
         {

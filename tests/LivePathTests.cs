@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -46,8 +47,10 @@ namespace IMU_SDK_TABBED.Tests
             unit.Form.eSerialPortReadType = Form1.SerialReadTypeEnum.IMU_SENSORS;
             // Up to 100 Hz every frame reaches the boxes.
             Form1.zImuDevice.zConfigSettings.strDataRate = "100";
+            unit.Form.tbTempSensor.Text = "";
 
             Assert.Equal(hex, Feed(hex, ref device));
+            Assert.NotEqual("", unit.Form.tbTempSensor.Text);
             Assert.Equal(0.001f, unit.Form.rGyroDataSeriesX[9]);
             Assert.Equal(-0.002f, unit.Form.rGyroDataSeriesY[9]);
             Assert.Equal(1.0f, unit.Form.rAccelDataSeriesZ[9]);
@@ -64,6 +67,15 @@ namespace IMU_SDK_TABBED.Tests
             Assert.Null(Feed(bad, ref device));
             Assert.Equal(1, device.zDeviceStats.intUUTCrcErrors);
             Assert.Equal(FrameA, Feed(FrameA, ref device));
+
+            // Sequence 1 follows 0; a repeated 0 then is a sequence error and is dropped.
+            byte[] next = FrameA.FromHex();
+            next[29] = 1;
+            byte[] crc = System.BitConverter.GetBytes(new CRC().ComputeChecksum(next.Take(32).ToArray())).Reverse().ToArray();
+            string frame1 = System.BitConverter.ToString(next.Take(32).Concat(crc).ToArray()).Replace("-", "");
+            Assert.Equal(frame1, Feed(frame1, ref device));
+            Assert.Null(Feed(FrameA, ref device));
+            Assert.Equal(1, device.zDeviceStats.intUUTSeqNumberErrors);
         }
 
         [Fact]
@@ -115,6 +127,26 @@ namespace IMU_SDK_TABBED.Tests
             Assert.All(new[] { unit.Form.AccelSensorChart, unit.Form.GyroSensorChart, unit.Form.MagSensorChart, unit.Form.TempSensorChart },
                 chart => Assert.False(chart.ChartAreas["Default"].AxisX.IsMarginVisible));
             checkBoxShowMargin.Checked = true;
+
+            // A format without magnetometers trims a full mag chart all the same.
+            string format = Form1.zImuDevice.zConfigSettings.strOutputFormat;
+            Form1.zImuDevice.zConfigSettings.strOutputFormat = "A-standard";
+            for (int i = 0; i <= int.Parse(unit.Get<ComboBox>("comboBoxVisiblePoints").Text); i++)
+            {
+                foreach (var series in unit.Form.MagSensorChart.Series)
+                {
+                    series.Points.AddXY(i, 0.2);
+                }
+            }
+            unit.Form.SetChartMag(unit.Form.MagSensorChart, 0, 0, 0);
+            Form1.zImuDevice.zConfigSettings.strOutputFormat = format;
+            Assert.InRange(unit.Form.MagSensorChart.Series[2].Points.Count, 0, int.Parse(unit.Get<ComboBox>("comboBoxVisiblePoints").Text));
+
+            // With Z hidden, the gyro axis spans X and Y.
+            unit.Form.GyroSensorChart.Series["Z Axis"].Enabled = false;
+            unit.Call("ProcessChartMaxMins", unit.Form.GyroSensorChart);
+            unit.Form.GyroSensorChart.Series["Z Axis"].Enabled = true;
+            Assert.True(unit.Form.GyroSensorChart.ChartAreas["Default"].AxisY.Maximum > unit.Form.GyroSensorChart.ChartAreas["Default"].AxisY.Minimum);
         }
 
         [Fact]
