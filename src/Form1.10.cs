@@ -196,6 +196,10 @@ namespace IMU_SDK_TABBED
 
                         catch (Exception ex)
                         {
+                            // The handler attached above is removed again, so a later Connect
+                            // attaches it only once.
+                            zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                            zImuDevice.blnIsDataEventHandlerConnected = false;
                             MessageBox.Show("Unable to connect :: " + ex.Message, "Sorry, no valid comm's found");
                         }
  
@@ -422,15 +426,14 @@ namespace IMU_SDK_TABBED
             else if (e.TabPageIndex == 1)
             {
 
-                // Cancelling does not return, so if live logging is also on, the shutdown below
-                // still runs while the tab stays selected.
+                // While recording, the tab change is cancelled and live logging keeps running.
                 if (zImuDevice.blnIsRecordLoggingRunning)
                 {
                     MessageBox.Show("Please Stop Your Recording Session");
                     e.Cancel = true;
                 }
 
-                if (zImuDevice.blnIsLoggingRunning)
+                else if (zImuDevice.blnIsLoggingRunning)
                 {
                     timerLoggingElapsed.Stop();
                     timerLoggingElapsedRecord.Stop();
@@ -673,11 +676,10 @@ namespace IMU_SDK_TABBED
 
                             ProcessDisableStartStops();
 
-                            // The chosen path lands in the strFileName field, and that field is
-                            // what the command gets; if the dialog is cancelled, the field keeps
-                            // its previous value.
+                            // The chosen path replaces filename; if the dialog is cancelled, the
+                            // name already in the textbox is kept.
                             ProcessTestFiltFileSelection(ref filename);
-                            ProcessTestFilterComand(strFileName, zImuDevice.strUUTComPort);
+                            ProcessTestFilterComand(filename, zImuDevice.strUUTComPort);
 
                             this.Cursor = Cursors.Default;
 
@@ -694,9 +696,15 @@ namespace IMU_SDK_TABBED
                 }
                 catch (Exception ex)
                 {
-                    // Exceptions from any settings action end here, so the groups and tab lock set
-                    // above may stay disabled.
+                    // Exceptions from any settings action end here; the groups, tab lock, cursor
+                    // and start button set above are restored.
                     txbStatusBox.Invoke(new EventHandler(delegate { tbConfigInfo.AppendText(ex.Message); }));
+                    this.Cursor = Cursors.Default;
+                    blnAllowTabChanged = true;
+                    gbSettingsFileControls.Enabled = true;
+                    gbSettingsSampling.Enabled = true;
+                    gbSettingsUnits.Enabled = true;
+                    btnSettingsStart.Visible = true;
                 }
             }
             else
@@ -706,7 +714,7 @@ namespace IMU_SDK_TABBED
         }
         /// <summary>
         /// Prompts for the test filter output file, defaulting to IMUTestFiltFileName, and stores
-        /// the choice in strFileName and the textbox.
+        /// the choice in strFilename and the textbox.
         /// </summary>
         private void ProcessTestFiltFileSelection(ref string strFilename)
         {
@@ -716,8 +724,8 @@ namespace IMU_SDK_TABBED
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                strFileName = saveFileDialog1.FileName;
-                tbSelectTestFiltFileName.Text = strFileName;
+                strFilename = saveFileDialog1.FileName;
+                tbSelectTestFiltFileName.Text = strFilename;
             }
         }
         /// <summary>
@@ -778,11 +786,11 @@ namespace IMU_SDK_TABBED
                 tbDiagsLogFile.Text = strFileName;
                 zImuDevice.IMUDiagFileName = strFileName;
 
-                // Replace acts on the whole path, so every "DIAGS_" becomes "DIAGS_LOGS_":
-                // "DIAGS_A1_x.txt" gives "DIAGS_LOGS_A1_x.txt".
-                if (strFileName.Contains("DIAGS_"))
+                // Replace acts on the file name alone, so "DIAGS_A1_x.txt" gives
+                // "DIAGS_LOGS_A1_x.txt" in the same folder.
+                if (Path.GetFileName(strFileName).Contains("DIAGS_"))
                 {
-                    zImuDevice.IMUDiagBITFileName = strFileName.Replace("DIAGS_", "DIAGS_LOGS_");                    
+                    zImuDevice.IMUDiagBITFileName = Path.Combine(strDir, Path.GetFileName(strFileName).Replace("DIAGS_", "DIAGS_LOGS_"));
                 }
                 else
                 {

@@ -524,9 +524,10 @@ namespace IMU_SDK_TABBED
 				double fValue2 = Convert.ToDouble( zImuDevice.zConfigSettings.strDataRate ) * drButterConstant;
 				
 				// The "{0,6:0.00}" format pads to six characters. For example 12.5 becomes "
-				// 12.50", and the device reply must contain that exact padded text to match.
-				string myChebyFreqStopval = string.Format( "{0,6:0.00}", fValue ); //use this string for Gyro/Accel Stop frequency comparison
-				string myButterCutFreqVal = string.Format( "{0,6:0.00}", fValue2 ); //use this string for Gyro/Accel cutoff frequency comparison	
+				// 12.50", and the device reply must contain that exact padded text to match. The
+				// unit writes a decimal point whatever the computer's culture.
+				string myChebyFreqStopval = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", fValue ); //use this string for Gyro/Accel Stop frequency comparison
+				string myButterCutFreqVal = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", fValue2 ); //use this string for Gyro/Accel cutoff frequency comparison	
 				
 				if ( intConnectionRetrys < 2 )
 				{

@@ -33,8 +33,8 @@ namespace IMU_SDK_TABBED
                     spSerialPort.Open();
                 }
                 // The button stays disabled while DoEvents lets other UI events run, so a second
-                // collection cannot start mid-run. It is re-enabled and turned green only at the
-                // end of the try block, and an exception skips that.
+                // collection cannot start mid-run. It is re-enabled and turned green at the end of
+                // the try block; an exception re-enables it and leaves it yellow.
                 btnViewGyroDiags.Enabled = false;
                 btnViewGyroDiags.BackColor = Color.Yellow;
                 bLogString = true;
@@ -243,14 +243,14 @@ namespace IMU_SDK_TABBED
                 {
                     intConnectionRetrys++;
                 }
-                else
+                else if (intConnectionRetrys < 2)
                 {
                     bDiagGyroCollection = false;
                     zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
                     // Field 0 is the leading tag. Fields 1–3 are the three supply readings, and
                     // each goes into both the summary boxes and the ICB boxes.
                     string[] words = strTempEntry.Split(charSeparators);
-                    if (words.Length > 2)
+                    if (words.Length > 3)
                     {
                         tbVoltage1.Text = words[1];
                         tbVoltage2.Text = words[2];
@@ -286,7 +286,7 @@ namespace IMU_SDK_TABBED
                         string[] words = strTempEntry.Split(charSeparators);
                         tbTemp1.Text = words[1];
                         tbICB_TEMP.Text = words[1];
-                        if (words.Length > 2)
+                        if (words.Length > 3)
                         {
                             tbTemp2.Text = words[2];
                             tbTemp3.Text = words[3];
@@ -629,7 +629,8 @@ namespace IMU_SDK_TABBED
                         else
                         {
                             iTemp = 0;
-                            while ((Retval = ReadSerialPortDiag(spSerialPort, bLogString)) == ExitCode.Success && iTemp <= 10)
+                            // The chunk already read is written before the next read is tried.
+                            do
                             {
                                 Sleep(1000);
                                 iTemp++;
@@ -642,7 +643,7 @@ namespace IMU_SDK_TABBED
                                 zImuDevice.IMUDiagLogsFileHandleName.WriteLine(strReadMultiString);
                                 strReadMultiString = "";
                                 
-                            }
+                            } while ((Retval = ReadSerialPortDiag(spSerialPort, bLogString)) == ExitCode.Success && iTemp <= 10);
                         }
                     }
                 }
@@ -857,8 +858,13 @@ namespace IMU_SDK_TABBED
 
         }
 
-        catch (Exception)
-        { }
+        catch (Exception ex)
+        {
+            // The run ends here; the caller then skips the BIT step as it does after lost comms.
+            intConnectionRetrys = 2;
+            btnViewGyroDiags.Enabled = true;
+            MessageBox.Show("Possible Comms Error: " + ex.Message);
+        }
         }
 
         public void ProcessDiagGyroString(string strGyroDiagString)

@@ -210,6 +210,7 @@ namespace IMU_SDK_TABBED
                         else
                         {
                             // Both contact checks came back empty, so no reset command was sent.
+                            timerSettingsElapsedTime.Stop();
                             MessageBox.Show("Please Check Comms: Cannot Connect to Device");
                             tbSettingsMessageBox.Text += "COMMS Lost While Resetting to Defaults\r\n";
                         }
@@ -911,7 +912,7 @@ namespace IMU_SDK_TABBED
                                     tbAccelYUnits.Text = zImuDevice.zConfigSettings.strLinUnits;
                                     tbAccelZUnits.Text = zImuDevice.zConfigSettings.strLinUnits;
                                 }
-                                else if (zImuDevice.zConfigSettings.strLinUnits.Contains("METERS"))
+                                else if (strTemp.Contains("METERS"))
                                 {
                                     tbAccelXUnits.Text = "m/s";
                                     tbAccelYUnits.Text = "m/s";
@@ -1069,8 +1070,8 @@ namespace IMU_SDK_TABBED
 
         /// <summary>
         /// Runs the device's filter test and writes each returned line through
-        /// ReadTestFiltSerialPort into the file named in tbSelectTestFiltFileName. Streaming is
-        /// stopped first and resumed afterward.
+        /// ReadTestFiltSerialPort into the file strFilename. Streaming is stopped first and
+        /// resumed afterward. The test ends early when no line arrives for 30 s.
         /// </summary>
         public void ProcessTestFilterComand(string strFilename, SerialPort spSerialPort)
         {
@@ -1084,6 +1085,8 @@ namespace IMU_SDK_TABBED
             float rProgressValue = 0.0f;
             bool bDiagReceived = false;
             bool bTimeout = false;
+            DateTime dtLastLine = DateTime.Now;
+            float rLastCount = 0;
 
             if (IsDspOrIrsDevice())
             {
@@ -1116,7 +1119,7 @@ namespace IMU_SDK_TABBED
 
                 // StreamWriter creates or overwrites the chosen file. Disposal at the end of the
                 // block flushes it.
-                using (var file = new StreamWriter(tbSelectTestFiltFileName.Text))
+                using (var file = new StreamWriter(strFilename))
                 {
                     // From here on, spSerialPort refers to zImuDevice.strUUTComPort. All
                     // test-filter commands and reads use that port, whichever port was passed in.
@@ -1141,9 +1144,9 @@ namespace IMU_SDK_TABBED
 
                     //Read the returned data.
                     rTestFiltStringCounts = 0;
-                    // bTimeout is set only inside the inner loop. It becomes true when
-                    // ReadTestFiltSerialPort reports bDiagReceived, or when the line count reaches
-                    // rTotalNumOfStrings. No elapsed-time check ends this loop.
+                    // bTimeout becomes true when ReadTestFiltSerialPort reports bDiagReceived, when
+                    // the line count reaches rTotalNumOfStrings, or when no line has come for 30 s.
+                    dtLastLine = DateTime.Now;
                     while (bTimeout == false)
                     {
                             bLogString = true;
@@ -1156,10 +1159,15 @@ namespace IMU_SDK_TABBED
                                 Sleep(100);
                                 Application.DoEvents();
                                 String sTemp = strDiagReadString;
+                                if (rTestFiltStringCounts != rLastCount)
+                                {
+                                    rLastCount = rTestFiltStringCounts;
+                                    dtLastLine = DateTime.Now;
+                                }
 
-                                // Stops on the end marker or once the expected line count is
-                                // reached, whichever comes first.
-                                if ((bDiagReceived == true) || (rTestFiltStringCounts >= rTotalNumOfStrings))
+                                // Stops on the end marker, once the expected line count is
+                                // reached, or once the unit has gone quiet, whichever comes first.
+                                if ((bDiagReceived == true) || (rTestFiltStringCounts >= rTotalNumOfStrings) || (DateTime.Now - dtLastLine).TotalSeconds > 30)
                                 {
                                     bTimeout = true;
                                 }
@@ -1173,7 +1181,13 @@ namespace IMU_SDK_TABBED
                                 this.Invoke(new Action(() => pbConfigProgress.Value = (int)rProgressValue));    
                                 Application.DoEvents();
                             }
-                        
+
+                            // A read that fails, such as on a closed port, also ends the test once
+                            // 30 s have passed without a line.
+                            if ((DateTime.Now - dtLastLine).TotalSeconds > 30)
+                            {
+                                bTimeout = true;
+                            }
                     }
                     Application.DoEvents();
 
@@ -1189,15 +1203,24 @@ namespace IMU_SDK_TABBED
                 Sleep(1000);
                 this.Invoke(new Action(() => pbConfigProgress.Value = 0));
 
-                tbSettingsMessageBox.AppendText("Filter test COMPLETED and written to file!\n");
+                if (bDiagReceived || (rLastCount >= rTotalNumOfStrings))
+                {
+                    tbSettingsMessageBox.AppendText("Filter test COMPLETED and written to file!\n");
+                }
+                else
+                {
+                    tbSettingsMessageBox.AppendText("Filter test STOPPED: no data from the unit for 30 s\n");
+                }
 
                 timerSettingsElapsedTime.Stop();
             }
-            catch (IOException)
+            catch (Exception ex)
             {
+                timerSettingsElapsedTime.Stop();
+                MessageBox.Show(ex.Message);
             }
 
-            // Reached after success or after a caught IOException.
+            // Reached after success or after a caught exception.
             tbIMUAlInOne.Enabled = true;
         }
 

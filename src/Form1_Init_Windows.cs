@@ -423,9 +423,10 @@ namespace IMU_SDK_TABBED
 
                 // Width 6 with two decimals pads on the left, so a product of 40 becomes " 40.00"
                 // and 250 becomes "250.00". This text is matched verbatim inside the unit's filter
-                // reply below, so padding and decimals must agree character for character.
-                strPrecomputedCutoffConstant = string.Format("{0,6:0.00}", dCutoffConstant);
-                strPrecomputedStopFreqConstantButter = string.Format("{0,6:0.00}", dStopFreqConstantButter);
+                // reply below, so padding and decimals must agree character for character; the
+                // unit writes a decimal point whatever the computer's culture.
+                strPrecomputedCutoffConstant = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", dCutoffConstant);
+                strPrecomputedStopFreqConstantButter = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", dStopFreqConstantButter);
 
                 if (intConnectionRetrys < 2)
                 {

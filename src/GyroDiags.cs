@@ -583,7 +583,7 @@ namespace IMU_SDK_TABBED
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(106, 13);
             this.label104.TabIndex = 338;
-            this.label104.Text = "EOB 1 Startup Times";
+            this.label104.Text = "EOB 2 Startup Times";
             // 
             // tbEob_StartupTime0_2
             // 

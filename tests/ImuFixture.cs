@@ -12,8 +12,8 @@ namespace IMU_SDK_TABBED.Tests
     /// <summary>
     /// One device stand-in and one main window for the tests that need the unit: the window finds
     /// the stand-in at start-up, as the program does. Dialogs the code opens are answered on the
-    /// test thread: a file dialog takes the next queued file name, any other gets Yes or OK, and
-    /// every message box text is kept.
+    /// test thread: a file dialog takes the next queued file name (a queued null cancels it), any
+    /// other gets Yes or OK, and every message box text is kept.
     /// </summary>
     public class ImuFixture : IDisposable
     {
@@ -82,9 +82,11 @@ namespace IMU_SDK_TABBED.Tests
             {
                 List<Control> controls = All(dialog).ToList();
                 ComboBox name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                string[] answers = { "Yes", "OK", "Open", "Save" };
                 if (name != null && FileNames.Count > 0)
                 {
                     name.Text = FileNames.Dequeue();
+                    answers = name.Text == "" ? new[] { "Cancel" } : answers;
                 }
                 else if (name == null)
                 {
@@ -92,7 +94,6 @@ namespace IMU_SDK_TABBED.Tests
                     System.Reflection.FieldInfo text = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     Messages.Add(dialog.Text + ": " + (text == null ? "" : text.GetValue(dialog)));
                 }
-                string[] answers = { "Yes", "OK", "Open", "Save" };
                 Button button = controls.OfType<Button>().FirstOrDefault(b => answers.Contains(b.Text.Replace("&", "")));
                 if (button != null)
                 {
