@@ -220,6 +220,7 @@ namespace IMU_SDK_TABBED
                           // attached until the user closes it, and only then are they released.
                           BitStatus zBitStatus = new BitStatus(this, zImuDevice.zUnitGen);
                           zBitStatus.ShowDialog();
+                          zBitStatus.Dispose();
                          
                           try
                           {
@@ -324,11 +325,13 @@ namespace IMU_SDK_TABBED
                   //Start Timer
                   timerLoggingElapsed.Start();
 
-                  // Message and CRC counters, and their text boxes, are reset so the live-stream
-                  // totals start at zero.
+                  // Message, CRC and sequence counters, and their text boxes, are reset so the
+                  // live-stream totals start at zero; the first frame sets the expected sequence.
                   intLoggingMessageCount = 0;
                   zImuDevice.zDeviceStats.intUUTCrcErrors = 0;
                   intImuCrcError = 0;
+                  intImuSeqNumError = 0;
+                  zImuDevice.zDeviceStats.intUUTValidFrames = 0;
                   tbDCCrcFailures.Text = "0";
                   tbDCSeqErrors.Text = "0";
 
@@ -386,13 +389,15 @@ namespace IMU_SDK_TABBED
                timerHeartBeat.Stop();
                btnLoggingStart.Enabled = true;
 
+               // The handler is removed and the buttons come back even when the port never opened
+               // or was lost.
+               zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+               zImuDevice.strUUTComPort.DataReceived += null;
+               zImuDevice.blnIsDataEventHandlerConnected = false;
                if (zImuDevice.strUUTComPort.IsOpen == true)
                  {
                    this.Cursor = Cursors.WaitCursor;
                    ClearUUTCOMBuffers();
-                   zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                   zImuDevice.strUUTComPort.DataReceived += null;
-                   zImuDevice.blnIsDataEventHandlerConnected = false;
                    Thread z2Thread = new Thread(new ThreadStart(this.CloseMainSerialOnExit));
                    z2Thread.Start();
 
@@ -402,17 +407,17 @@ namespace IMU_SDK_TABBED
                    {
                      Sleep(50);
                     }
+                 }
 
-                    btnLoggingLiveStreamStart.Visible = true;
-                    btnLoggingStart.Visible = true;
-                    btnLoggingStop.Visible = true;
-                    btnDCConvertLogFile.Visible = true;
-                    zImuDevice.blnIsLoggingRunning = false;
-            
-                    //If data was recieved show the convert button
-                    btnDCConvertLogFile.Visible = true;
-                    this.Cursor = Cursors.Default;
-                }
+               btnLoggingLiveStreamStart.Visible = true;
+               btnLoggingStart.Visible = true;
+               btnLoggingStop.Visible = true;
+               btnDCConvertLogFile.Visible = true;
+               zImuDevice.blnIsLoggingRunning = false;
+
+               //If data was recieved show the convert button
+               btnDCConvertLogFile.Visible = true;
+               this.Cursor = Cursors.Default;
 
             }
             catch (Exception ex)
@@ -508,9 +513,12 @@ namespace IMU_SDK_TABBED
                   timerLoggingElapsedRecord.Start();
                   tbLoggingMessages.AppendText("Started Recording Data Stream\r\n");
 
-                  // Counters are reset so the totals shown cover this recording only.
+                  // Counters are reset so the totals shown cover this recording only; the first
+                  // frame sets the expected sequence.
                   intLoggingMessageCount = 0;
                   intImuCrcError = 0;
+                  intImuSeqNumError = 0;
+                  zImuDevice.zDeviceStats.intUUTValidFrames = 0;
                   zImuDevice.zDeviceStats.intUUTCrcErrors = 0;
                   eSerialPortReadType = SerialReadTypeEnum.IMU_LOGGING;
 
@@ -859,7 +867,7 @@ namespace IMU_SDK_TABBED
               String saveFile = zImuDevice.IMUParseCsvFileName;
 
               //Make a similar errorfile named the same as the CSV output
-              String errorFileName = fileInfo.Name.Replace(".bin", "_" + "Error.txt");
+              String errorFileName = Path.GetFileNameWithoutExtension(fileName) + "_" + "Error.txt";
               String errorFile = fileDirec + "\\" + errorFileName;
 
             tbDCCrcFailures.Text = zImuDevice.zDeviceStats.intUUTCrcErrors.ToString();
@@ -890,7 +898,7 @@ namespace IMU_SDK_TABBED
                 try
                 {
                         // Create and read in Binary
-                        br = new BinaryReader(new FileStream(strFileName, System.IO.FileMode.Open));
+                        br = new BinaryReader(new FileStream(strFileName, System.IO.FileMode.Open, FileAccess.Read));
 
                         // Open the Output Files and
                         swInputpayloadLocationError = new StreamWriter(errorFile, true);
@@ -938,7 +946,7 @@ namespace IMU_SDK_TABBED
                         tbHSReaderBinaryConvertFile.Text = "";
                         tblParsedCsvFile.Text = ""; 
                 }
-                catch (IOException IOEx)
+                catch (Exception IOEx)
                     {
                          //Close Any Open Files
                          if (br != null)

@@ -200,12 +200,13 @@ namespace IMU_SDK_TABBED
 
                             // comm port case - not used functionality since this is another window.
 
-                            if (lstData.Count > 1)
+                            if (lstData.Count > 63)
                             {
-                                // Values up to index 63 are read, so the file is expected to hold
-                                // all 64 lines in the save order. FindString ignores case and
-                                // picks the first item that starts with the saved text, so "1"
-                                // selects "10" if that item comes first in the list.
+                                // Values up to index 63 are read, so the file must hold all 64
+                                // lines in the save order; a shorter file changes nothing.
+                                // FindString ignores case and picks the first item that starts
+                                // with the saved text, so "1" selects "10" if that item comes
+                                // first in the list.
                                 int iIndex = cbDataRate.FindString(lstData[0]);
                                 cbDataRate.SelectedIndex = iIndex;
 
@@ -323,12 +324,12 @@ namespace IMU_SDK_TABBED
 
                             // Finished reading In All Data. Can't set data to IMU unit yet b/c there might not be a connection. 
                             // If comm port is available then close main connection before continuing
-                            if ((comPort != null) && (iBaudRate != 0))
+                            if ((comPort != null) && (iBaudRate != 0) && (lstData.Count > 63))
                             {
 
-                                // Settings go to the unit only when a port object exists and a
-                                // baud rate was set. Otherwise the loaded values stay in the GUI
-                                // only. The main serial link is closed on its own thread, and the
+                                // Settings go to the unit only when a port object exists, a
+                                // baud rate was set and the file was read. Otherwise the loaded
+                                // values stay in the GUI only. The main serial link is closed on its own thread, and the
                                 // chart timer is stopped before the port is closed and handed to
                                 // ProcessSetConfigSettings.
                                 Thread MaincloseTerm = new Thread(CloseMainSerialOnExit);
@@ -510,6 +511,11 @@ namespace IMU_SDK_TABBED
                     {
                         dMax = Math.Max(maxDataPointx.YValues[0], Math.Max(maxDataPointy.YValues[0], maxDataPointz.YValues[0]));
                         dMin = Math.Min(minDataPointx.YValues[0], Math.Min(minDataPointy.YValues[0], minDataPointz.YValues[0]));
+                    }
+                    else
+                    {
+                        dMax = Math.Max(maxDataPointx.YValues[0], maxDataPointy.YValues[0]);
+                        dMin = Math.Min(minDataPointx.YValues[0], minDataPointy.YValues[0]);
                     }
                 }
                 else

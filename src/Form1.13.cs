@@ -334,9 +334,10 @@ namespace IMU_SDK_TABBED
                 {
                     TextBox tb = ((TextBox)tb2);
                     // Trailing CR and LF are stripped before parsing. The trimmed text, not the
-                    // parsed number, is what later goes to the device.
+                    // parsed number, is what later goes to the device, so it must be a plain
+                    // number with a decimal point and no group separators.
                     tb.Text = tb.Text.TrimEnd(new char[] { '\x0d', '\x0a' });
-                    if (double.TryParse(tb.Text, out num))
+                    if (double.TryParse(tb.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num))
                         tb.BackColor = Color.White;
                     else
                     {
@@ -354,6 +355,7 @@ namespace IMU_SDK_TABBED
                     zImuDevice.strUUTComPort.Open();
 
                 strDiagReadString = String.Empty;
+                intConnectionRetrys = 0;
                 bLogString = true;
                 WriteSerialData(myComport, "=debug,1\r");
                 Sleep(100);
@@ -368,8 +370,8 @@ namespace IMU_SDK_TABBED
                     Sleep(100);
                 }
                 // Each empty strDiagReadString, here and again after halt, adds one to
-                // intConnectionRetrys. The write goes ahead only while the count is under 2. This
-                // method does not reset the count, so counts from earlier clicks carry over.
+                // intConnectionRetrys, which starts at 0 for each click. The write goes ahead only
+                // while the count is under 2.
                 Application.DoEvents();
                 // Indicate to user that COMMS have been lost
                 if (strDiagReadString == String.Empty)

@@ -99,7 +99,7 @@ namespace IMU_SDK_TABBED
             saveFileDialog1.InitialDirectory = MAIN_DORBEDOR_FILE_PATH;
             string datetime = DateTime.Now.ToString("MM_dd_yy_hh_mm");
 
-            if (this.tbHSReaderBinaryConvertFile.Text != "" || tbHSReaderBinaryConvertFile.Text != null)
+            if (this.tbHSReaderBinaryConvertFile.Text != "" && tbHSReaderBinaryConvertFile.Text != null)
             {
                 this.tblParsedCsvFile.Text = Path.ChangeExtension(this.tbHSReaderBinaryConvertFile.Text, ".csv");
             }
@@ -217,10 +217,8 @@ namespace IMU_SDK_TABBED
                 saveFileDialog1.FileName = MAIN_DORBEDOR_FILE_PATH + "CONFIG_SAVED_" + version + "_" + zImuDevice.strUUTSerialNumber + "_" + szTime + ".txt";
             }
 
-            saveFileDialog1.ShowDialog();
-
             //Write to configuration file if file name selected.
-            if (saveFileDialog1.FileName != "" && saveFileDialog1.FileName != null)
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName != "" && saveFileDialog1.FileName != null)
             {
                 this.tbSettingsSaveFileLocation.Text = saveFileDialog1.FileName;
 
@@ -256,7 +254,9 @@ namespace IMU_SDK_TABBED
                 }
                 catch (NullReferenceException err)
                 {
+                    // Nothing is written while a field is incomplete.
                     MessageBox.Show("Please complete all settings fields");
+                    return;
                 }
 
                 // The line order written here is the file format that btnCfgLoad_Click reads back
@@ -381,11 +381,9 @@ namespace IMU_SDK_TABBED
                         string_list.Add(nextLine);
                     }
 
-                    // Only more than one line is required here, yet indices up to 63 are read. A
-                    // file with fewer than 64 lines throws ArgumentOutOfRangeException at the
-                    // first missing index. Controls set before that point keep their new values,
-                    // and the finally block still disposes the reader.
-                    if (string_list.Count > 1)
+                    // Indices up to 63 are read, so a file with fewer than 64 lines changes
+                    // nothing. The finally block disposes the reader.
+                    if (string_list.Count > 63)
                     {
                         // FindString matches the first item that begins with the saved text,
                         // ignoring case. Text matching no item gives -1, which clears the

@@ -31,6 +31,22 @@ namespace IMU_SDK_TABBED.Tests
             Assert.StartsWith("FE8100AA", unit.Form.strImuBITString);
             Assert.Contains("Completed Diagnostics Report", unit.Get<TextBox>("tbDiagMessages").Text);
             Assert.NotEmpty(Directory.GetFiles(unit.Form.MAIN_DORBEDOR_FILE_PATH.Replace('\\', '/'), "DIAGS_*"));
+
+            // With the port gone, the report says so and gives the tab back.
+            System.IO.Ports.SerialPort port = Form1.zImuDevice.strUUTComPort;
+            string name = port.PortName;
+            port.Close();
+            port.PortName = "/dev/ttyUSB7";
+            try
+            {
+                unit.Call("btnStartDiagnostics_Click_1");
+            }
+            finally
+            {
+                port.PortName = name;
+            }
+            Assert.Contains(unit.Messages, m => m.Contains("Possible Comms Error"));
+            Assert.True(unit.Get<TabControl>("tbIMUAlInOne").Enabled);
         }
 
         [Fact]
@@ -40,6 +56,9 @@ namespace IMU_SDK_TABBED.Tests
 
             Assert.Equal(Color.FromArgb(220, 0, 0).ToArgb(), ((Bitmap)unit.Form.pbGyroX_MOD.Image).GetPixel(8, 8).ToArgb());
             Assert.Equal(Color.FromArgb(0, 200, 0).ToArgb(), ((Bitmap)unit.Form.pbGyroX_PHASE.Image).GetPixel(8, 8).ToArgb());
+            // Gyro A's laser (first status byte, bit 0) fails while its SLD temperature passes.
+            new IMU().ProcessImuBITRecord("FE8100AA7C7F7F7F7F7F20", 0xAA, unit.Form, "Gen1");
+            Assert.Equal(Color.FromArgb(220, 0, 0).ToArgb(), ((Bitmap)unit.Form.pbGyroX_Laser.Image).GetPixel(8, 8).ToArgb());
 
             var lines = BitStatus.DecodeBitRecord(BitRecord, "Gen1");
             Assert.Equal("Checksum OK", lines[0]);
@@ -60,6 +79,11 @@ namespace IMU_SDK_TABBED.Tests
             unit.Call("btnInstallDortanex_Click");
             Assert.Equal(Color.Yellow, x2.BackColor);
             Assert.Contains("not a number", unit.Get<TextBox>("tbInstallationMessages").Text);
+
+            // A comma would split the value into two fields of the command.
+            x2.Text = "0,5";
+            unit.Call("btnInstallDortanex_Click");
+            Assert.Equal(Color.Yellow, x2.BackColor);
 
             x2.Text = "0.5";
             unit.Call("btnInstallDortanex_Click");

@@ -77,6 +77,21 @@ namespace IMU_SDK_TABBED.Tests
             unit.Call("btnOpenBinaryFile_Click");
             unit.Call("btnDCConvertLogFile_Click");
             Assert.Equal(csv.Skip(18), File.ReadAllLines(Path.ChangeExtension(copy, ".csv")).Skip(18));
+
+            // A CSV that can't be written is reported, and the tab comes back.
+            unit.FileNames.Enqueue(copy);
+            unit.Call("btnOpenBinaryFile_Click");
+            Form1.zImuDevice.IMUParseCsvFileName = folder;
+            unit.Call("btnDCConvertLogFile_Click");
+            Assert.Contains(unit.Messages, m => m.StartsWith("ERROR: Unable to write to file"));
+            Assert.True(unit.Get<TabControl>("tbIMUAlInOne").Enabled);
+
+            // Recording again to an existing name leaves none of the old bytes behind.
+            File.WriteAllBytes(copy, new byte[4096]);
+            unit.Form.SetFileCollectionInit(copy, true);
+            Form1.zImuDevice.IMUBinaryiFileHandleName.Write((byte)1);
+            Form1.zImuDevice.IMUBinaryiFileHandleName.Close();
+            Assert.Equal(1, new FileInfo(copy).Length);
         }
 
         [Fact]
@@ -91,8 +106,25 @@ namespace IMU_SDK_TABBED.Tests
             Assert.InRange(double.Parse(unit.Form.tbGyroX.Text), -0.001, 0.001);
             Assert.InRange(double.Parse(unit.Form.tbAccelZ.Text), 0.99, 1.01);
 
+            // Leaving the tab while recording keeps live logging running.
+            Form1.zImuDevice.blnIsRecordLoggingRunning = true;
+            TabControlCancelEventArgs leave = new TabControlCancelEventArgs(null, 1, false, TabControlAction.Deselecting);
+            unit.Call("tbIMUAlInOne_Deselecting", null, leave);
+            Form1.zImuDevice.blnIsRecordLoggingRunning = false;
+            Assert.True(leave.Cancel);
+            Assert.True(Form1.zImuDevice.blnIsLoggingRunning);
+
             unit.Call("btnLoggingLiveStreamStop_Click");
             Assert.EndsWith("Stopping Live Data Stream\r\n", unit.Get<TextBox>("tbLoggingMessages").Text);
+
+            // A stream whose port never opened still stops.
+            System.IO.Ports.SerialPort port = Form1.zImuDevice.strUUTComPort;
+            string name = port.PortName;
+            port.PortName = "/dev/ttyUSB7";
+            unit.Call("btnLoggingLiveStreamStart_Click");
+            unit.Call("btnLoggingLiveStreamStop_Click");
+            port.PortName = name;
+            Assert.False(Form1.zImuDevice.blnIsLoggingRunning);
         }
 
         [Fact]
