@@ -771,9 +771,9 @@ namespace IMU_SDK_TABBED
 
             saveFileDialog1.InitialDirectory = MAIN_DORBEDOR_FILE_PATH;
             saveFileDialog1.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-            // The stamp uses a 12-hour clock (hh) with no AM/PM, so a morning and an evening run
-            // on the same day can produce the same name.
-            string strDate = System.DateTime.Now.ToString("MM_dd_yy_hh_mm");
+            // The stamp uses the 24-hour clock (HH), so a morning and an evening run on the same
+            // day get different names.
+            string strDate = System.DateTime.Now.ToString("MM_dd_yy_HH_mm");
             saveFileDialog1.FileName = "DIAGS_" + zImuDevice.strUUTSerialNumber + "_" + strDate + ".txt";
             saveFileDialog1.Title = "Please select a text file to save to.";
 

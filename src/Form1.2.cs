@@ -403,7 +403,8 @@ namespace IMU_SDK_TABBED
             {
             }
 
-            zImuDevice.strUUTComPort.PortName = cbComboBox.Items[0].ToString();
+            if (cbComboBox.Items.Count > 0)
+                zImuDevice.strUUTComPort.PortName = cbComboBox.Items[0].ToString();
 
             zImuDevice.strUUTComPort.BaudRate = 921600;
             zImuDevice.strUUTComPort.Parity = Parity.None;

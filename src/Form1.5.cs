@@ -212,6 +212,8 @@ namespace IMU_SDK_TABBED
                 zImuDevice.strUUTComPort.DiscardInBuffer();
                 zImuDevice.strUUTComPort.DiscardOutBuffer();
             }
+            // A partial line kept from the discarded input goes with it.
+            sb.Length = 0;
         }
         /// <summary>
         /// This routine will stop data collection.

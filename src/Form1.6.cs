@@ -146,9 +146,9 @@ namespace IMU_SDK_TABBED
                     {
                         DateTime t = DateTime.Now;
 
-                        // "hh" is the 12-hour clock with no AM/PM marker. Runs at 09:15 and 21:15
-                        // on the same day therefore build the same file names.
-                        szTime = t.ToString("MM_dd_yy_hhmm");
+                        // "HH" is the 24-hour clock, so runs at 09:15 and 21:15 on the same day
+                        // build different file names.
+                        szTime = t.ToString("MM_dd_yy_HHmm");
                         // If the ?ws reply was empty, strTempName is still "", which gives a name
                         // such as "DIAGS__<serial>_<time>.txt".
                         strOutput = MAIN_DORBEDOR_FILE_PATH + "DIAGS_" + strTempName + "_" + zImuDevice.strUUTSerialNumber + "_" + szTime + ".txt";
