@@ -135,7 +135,7 @@ namespace IMU_SDK_TABBED
 					
 						// Serial number and file names are read only if identity and the earlier
 						// replies gave fewer than two empty responses.
-						if ( intConnectionRetrys < 2 )
+						if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 						{
 							if( IsDspOrIrsDevice() )
 							{
@@ -180,7 +180,7 @@ namespace IMU_SDK_TABBED
 						}
                 }                    
                 
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 				    WriteSerialData(sComPort, "?dr\r");
 				    Sleep( 100 );
@@ -222,7 +222,7 @@ namespace IMU_SDK_TABBED
 
 				Application.DoEvents();
 
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 				    WriteSerialData(sComPort, "?baud\r");
 				    
@@ -252,7 +252,7 @@ namespace IMU_SDK_TABBED
 				
 				pbConfigProgress.Value = 55;
 	
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 				    // This query and the filter-enable query wait 500 ms instead of 100 ms before
 				    // reading.
@@ -282,7 +282,7 @@ namespace IMU_SDK_TABBED
 				   }
 				}
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{	
     				WriteSerialData(sComPort, "?filten\r");
 					
@@ -321,7 +321,7 @@ namespace IMU_SDK_TABBED
 				    }
 				}
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 					// Only these four models are asked for their output format. Every other model
 					// gets the first format and a disabled filter-type selector.
@@ -410,7 +410,7 @@ namespace IMU_SDK_TABBED
 					}
 				}
 					
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{				
 				    // The rotation format must be read before the rotation units, because the
 				    // units block below uses strRotFmt to choose angle or rate labels.
@@ -444,7 +444,7 @@ namespace IMU_SDK_TABBED
 
 				pbConfigProgress.Value = 65;
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 				    WriteSerialData(sComPort, "?rotunits\r");
 				    
@@ -529,7 +529,7 @@ namespace IMU_SDK_TABBED
 				string myChebyFreqStopval = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", fValue ); //use this string for Gyro/Accel Stop frequency comparison
 				string myButterCutFreqVal = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", fValue2 ); //use this string for Gyro/Accel cutoff frequency comparison	
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 				    WriteSerialData(sComPort, "?filttype,g\r");
 				    Sleep( 500 );
@@ -655,7 +655,7 @@ namespace IMU_SDK_TABBED
 				
 				pbConfigProgress.Value = 70;
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 					// DSP/IRS units are not asked for their accelerometer filter; their accel
 					// filter controls are hidden further down.
@@ -823,7 +823,7 @@ namespace IMU_SDK_TABBED
 				}
 
 
-				if ( intConnectionRetrys < 2  )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES  )
 				{
 				    if ( !IsDspOrIrsDevice() )
 				    {
@@ -917,7 +917,7 @@ namespace IMU_SDK_TABBED
 
 				pbConfigProgress.Value = 75;
 
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 				    bDiagGyroCollection = true;
                     // Cleared so that a reply left over from an earlier multi-line query is not
@@ -960,7 +960,7 @@ namespace IMU_SDK_TABBED
                     }					
 				}
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 					// Cleared so an empty reply is detected rather than reusing the previous
 					// answer.
@@ -1025,7 +1025,7 @@ namespace IMU_SDK_TABBED
 				
 				pbConfigProgress.Value = 80;
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
                        // The four models with configurable output format use the "fc20"
                        // coefficient query, and all others use "fc".
@@ -1102,7 +1102,7 @@ namespace IMU_SDK_TABBED
 					    }
 				}
 					
-				if ( intConnectionRetrys < 2 && !IsDspOrIrsDevice() )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES && !IsDspOrIrsDevice() )
 				{
 					bDiagGyroCollection = true;
                     strReadMultiString = string.Empty;
@@ -1178,7 +1178,7 @@ namespace IMU_SDK_TABBED
 				
 				pbConfigProgress.Value = 85;
 				
-				if ( intConnectionRetrys < 2 )
+				if ( intConnectionRetrys < MAX_COMMAND_RETRIES )
 				{
 					gbSemiCustomFillters.Enabled = true;
 					gbGyroFilterCoeffs.Enabled = true;

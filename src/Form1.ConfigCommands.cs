@@ -112,7 +112,7 @@ namespace IMU_SDK_TABBED
                         pbConfigProgress.Value = 30;
 
                         //Send "=rstcfg" command to the device to reset flash to factory default settings.
-                        if (intConnectionRetrys < 2)
+                        if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                         {
                             // The factory reset is sent only when fewer than two of the silence
                             // checks above counted an empty reply. If neither =debug,1 nor =halt
@@ -1081,7 +1081,7 @@ namespace IMU_SDK_TABBED
             // This is the expected number of lines from ?testfilt. It serves both as the stop
             // limit and as the progress denominator. DSP or IRS devices are expected to send 65555
             // lines instead.
-            float rTotalNumOfStrings = 131110.0f;
+            float rTotalNumOfStrings = Globals.MAX_TESTFILT_SIZE;
             float rProgressValue = 0.0f;
             bool bDiagReceived = false;
             bool bTimeout = false;
@@ -1090,7 +1090,7 @@ namespace IMU_SDK_TABBED
 
             if (IsDspOrIrsDevice())
             {
-                rTotalNumOfStrings = 65555;
+                rTotalNumOfStrings = Globals.MAX_TESTFILT_GYRO_ONLY_SIZE;
             }
 
             try

@@ -137,7 +137,7 @@ namespace IMU_SDK_TABBED
                 // intConnectionRetrys counts commands whose reply came back empty in this run, and
                 // it is reset to 0 at the start. Once it reaches 2, every later block guarded by
                 // "< 2" is skipped, and the run ends with the lost-comms message.
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     // The log files are created only when no handle is open. They are closed and
                     // nulled at the end of a successful run, so each successful run starts fresh
@@ -176,7 +176,7 @@ namespace IMU_SDK_TABBED
                 // The count cannot change between the check above and this one. So if this passes,
                 // the block above has run and the diag file handles were set up before the writes
                 // below.
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     // DSP and IRS units report no accelerometer data. Their accel fields are
                     // disabled or hidden here, and the ?fa,a, ?filttype,a, ?linfmt and ?linunits
@@ -243,7 +243,7 @@ namespace IMU_SDK_TABBED
                 {
                     intConnectionRetrys++;
                 }
-                else if (intConnectionRetrys < 2)
+                else if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     bDiagGyroCollection = false;
                     zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
@@ -265,7 +265,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 get the Temperatures
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?temp" + "\r");
                     Sleep(1000);
@@ -317,7 +317,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 get the Magnetometer Values
                 *******************************/
-                if (intConnectionRetrys < 2 && IsDspOrIrsDevice())
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES && IsDspOrIrsDevice())
                 {
                     WriteSerialData(spSerialPort, "?mag" + "\r");
                     Sleep(1000);
@@ -353,7 +353,7 @@ namespace IMU_SDK_TABBED
                 *******************************/
                 Application.DoEvents();
 
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?fa,g" + "\r");
                     Sleep(1000);
@@ -426,7 +426,7 @@ namespace IMU_SDK_TABBED
                 get the Gyro Filter Type
                  * filttype,g
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?filttype,g" + "\r");
                     Sleep(1000);
@@ -480,7 +480,7 @@ namespace IMU_SDK_TABBED
                 get the Filter Rotational Format
                  * rotfmt
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?rotfmt" + "\r");
                     Sleep(1000);
@@ -504,7 +504,7 @@ namespace IMU_SDK_TABBED
                 get the Filter Rotational Units
                  * rotunits
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?rotunits" + "\r");
                     Sleep(1000);
@@ -528,7 +528,7 @@ namespace IMU_SDK_TABBED
                 get the Filter Linear Format
                  * linfmt
                 *******************************/
-                if (intConnectionRetrys < 2 && (!IsDspOrIrsDevice()))
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES && (!IsDspOrIrsDevice()))
                 {
                     WriteSerialData(spSerialPort, "?linfmt" + "\r");
                     Sleep(1000);
@@ -572,7 +572,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 ?selftest
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?selftest" + "\r");
                     Sleep(1000);
@@ -599,7 +599,7 @@ namespace IMU_SDK_TABBED
                 ?logs this is a startup log
                 *******************************/
 
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     // The BIT log reply arrives in strReadMultiString, so multi-line collection is
                     // switched on here.
@@ -651,7 +651,7 @@ namespace IMU_SDK_TABBED
                 =start
                 *******************************/
 
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     pbImuDiagsProgress.Value = 70;
                     // =start is read with bLogString false. Its reply is taken from
@@ -670,7 +670,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 =ttg
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "=ttg" + "\r");
                     Sleep(1000);
@@ -697,7 +697,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 =tti, =halt, =ttg
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     // bLogString is true only around the =halt read in this sequence. The =tti and
                     // =ttg replies are read with it false.
@@ -718,7 +718,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 ?status
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     Application.DoEvents();
                     pbImuDiagsProgress.Value = 75;
@@ -781,7 +781,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 ?selftest
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?selftest" + "\r");
                     Sleep(1000);
@@ -808,7 +808,7 @@ namespace IMU_SDK_TABBED
                 /*******************************
                 =tti
                 *******************************/
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     bDiagGyroCollection = false;
                     Application.DoEvents();
@@ -861,7 +861,7 @@ namespace IMU_SDK_TABBED
         catch (Exception ex)
         {
             // The run ends here; the caller then skips the BIT step as it does after lost comms.
-            intConnectionRetrys = 2;
+            intConnectionRetrys = MAX_COMMAND_RETRIES;
             btnViewGyroDiags.Enabled = true;
             MessageBox.Show("Possible Comms Error: " + ex.Message);
         }

@@ -90,7 +90,7 @@ namespace IMU_SDK_TABBED
                ProcessCollectingDiags(zImuDevice.strUUTComPort);
 
                //If we don't have comm issues proceed with the BIT
-               if (intConnectionRetrys < 2)
+               if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                {
                  // ProcessSendBitErrorCheck is first sent in logging read mode with no handler
                  // attached, so its reply is not parsed as a diagnostics report. The read type is
@@ -847,7 +847,7 @@ namespace IMU_SDK_TABBED
                ImuBinaryParser SdIN = new ImuBinaryParser();
                // The shared byte buffer is replaced before parsing so nothing left from live
                // logging reaches the parser.
-               zImuDevice.uiByteArray = new Byte[56];
+               zImuDevice.uiByteArray = new Byte[IMU.RECORD_MAX_SIZE];
                
                string strFileName = zImuDevice.IMUParseBinaryFileName;
 

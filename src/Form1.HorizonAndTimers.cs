@@ -42,7 +42,7 @@ namespace IMU_SDK_TABBED
             zImuDevice.strUUTComPort.ReadTimeout = 1000;
             zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
             // The frame buffer covers the largest frame bFindImuHeader can choose.
-            zImuDevice.uiByteArray = new byte[56];
+            zImuDevice.uiByteArray = new byte[IMU.RECORD_MAX_SIZE];
         }
 
         /// <summary>

@@ -40,17 +40,17 @@ namespace IMU_SDK_TABBED
             Thread.Sleep(iMilliSeconds);
         }
         
-        public float[] rAccelDataSeriesX = new float[10];
-        public float[] rAccelDataSeriesY = new float[10];
-        public float[] rAccelDataSeriesZ = new float[10];
-        public float[] rGyroDataSeriesX = new float[10];
-        public float[] rGyroDataSeriesY = new float[10];
-        public float[] rGyroDataSeriesZ = new float[10];
-        public float[] rTemperatureDataSeries = new float[10];
-        public float[] rMagnetometerXDataSeries = new float[10];
-        public float[] rMagnetometerYDataSeries = new float[10];
-        public float[] rMagnetometerZDataSeries = new float[10];
-        public DateTime[] rTempMagDateSeries = new DateTime[10];
+        public float[] rAccelDataSeriesX = new float[sampleSize];
+        public float[] rAccelDataSeriesY = new float[sampleSize];
+        public float[] rAccelDataSeriesZ = new float[sampleSize];
+        public float[] rGyroDataSeriesX = new float[sampleSize];
+        public float[] rGyroDataSeriesY = new float[sampleSize];
+        public float[] rGyroDataSeriesZ = new float[sampleSize];
+        public float[] rTemperatureDataSeries = new float[MagTempSampleSize];
+        public float[] rMagnetometerXDataSeries = new float[MagTempSampleSize];
+        public float[] rMagnetometerYDataSeries = new float[MagTempSampleSize];
+        public float[] rMagnetometerZDataSeries = new float[MagTempSampleSize];
+        public DateTime[] rTempMagDateSeries = new DateTime[MagTempSampleSize];
 
 
         public int intImuCrcError
@@ -193,7 +193,7 @@ namespace IMU_SDK_TABBED
             // Default frame length before any header has been seen. The field is static, so every
             // Form1 shares it, and bFindImuHeader overwrites it on each recognised header. The
             // parser reads it on every byte, so it must be set before port data arrives.
-            intIMU_FRAME_SIZE_IN_BYTES = 56;
+            intIMU_FRAME_SIZE_IN_BYTES = IMU.RECORD_MAX_SIZE;
             // Two hex characters per frame byte: 56 bytes give 112 characters.
             intIMU_FRAME_STRING_SIZE = 112;
 
@@ -343,7 +343,7 @@ namespace IMU_SDK_TABBED
             zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
             // The frame buffer must be at least as long as the largest frame size the parser can
             // set. 56 covers the default and every size chosen in bFindImuHeader.
-            zImuDevice.uiByteArray = new byte[56];
+            zImuDevice.uiByteArray = new byte[IMU.RECORD_MAX_SIZE];
         }
 
         public void WriteSerialData(SerialPort spSerialPort, string szMsg)
@@ -413,7 +413,7 @@ namespace IMU_SDK_TABBED
             zImuDevice.strUUTComPort.ReadTimeout = 1000;
             zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
 
-            zImuDevice.uiByteArray = new byte[56];
+            zImuDevice.uiByteArray = new byte[IMU.RECORD_MAX_SIZE];
         }
 
         //
@@ -663,7 +663,7 @@ namespace IMU_SDK_TABBED
                             blnCrcComparedGood = false;
 
                             // Ensure this is not the first frame arriving at app start up.
-                            if (form1Object.intLoggingMessageCount > 2)
+                            if (form1Object.intLoggingMessageCount > MAX_CRC_ERROR_REJECTION_COUNT)
                             {
                                 zSerialDevice.zDeviceStats.intUUTCrcErrors = zSerialDevice.zDeviceStats.intUUTCrcErrors + 1;
                                 form1Object.intImuCrcError += 1;
@@ -799,24 +799,24 @@ namespace IMU_SDK_TABBED
                         switch (uiDataByte)
                         {
                             case 0x55: // 55 - 1750
-                                intIMU_FRAME_SIZE_IN_BYTES = 36;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.RECORD_A_SIZE;
                                 zSerialDeviceStruct.intSeqNumberByte = 29;
                                 break;
                             case 0x56: // 56 - 1775
-                                intIMU_FRAME_SIZE_IN_BYTES = 40;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.RECORD_B_SIZE;
                                 zSerialDeviceStruct.intSeqNumberByte = 33;
                                 break;
                             case 0x57: // 57 - 1725
-                                intIMU_FRAME_SIZE_IN_BYTES = 38;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.RECORD_C_SIZE;
                                 zSerialDeviceStruct.intSeqNumberByte = 33;
                                 break;
                             // BIT formats set no sequence-byte position, since their frames skip
                             // the sequence check.
                             case 0xAA: // AA - BIT
-                                intIMU_FRAME_SIZE_IN_BYTES = 11;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.BIT_PACKET_SIZE;
                                 break;
                             case 0xAB: // AB - BIT
-                                intIMU_FRAME_SIZE_IN_BYTES = 13;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.BIT2_PACKET_SIZE;
                                 break;
                         }
                     }

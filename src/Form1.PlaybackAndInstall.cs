@@ -382,7 +382,7 @@ namespace IMU_SDK_TABBED
                 if (strDiagReadString == String.Empty)
                     intConnectionRetrys++;
                 // Limit the number of tries
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     strDiagReadString = "";
                     strReadMultiString = "";

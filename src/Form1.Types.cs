@@ -262,7 +262,8 @@ namespace IMU_SDK_TABBED
             public string strEo2InitMod;     //$EO2_INIT_MOD
             public string strEo2InitLaser;    //$EO2_INIT_LASER
 		}
-        public static byte[] bUnitStatus = new byte[] { 0x77, 0x77, 0x77, 0x04, 0x05, 0x07, 0x07, 0x04, 0x05, 0x07 };
+        public static byte[] bUnitStatus = new byte[] { IMU_1775_Status, IMU_1750_Status, IMU_1725_Status,
+            DSP1760_1_Status, DSP1760_2_Status, DSP1760_3_Status, IRS_Status, DSP1760U_1_Status, DSP1760U_2_Status, DSP1760U_3_Status };
         /// <summary>
         /// Static struct, so its string fields start null, not empty. Assigning it to a local and
         /// editing the local leaves this copy unchanged.

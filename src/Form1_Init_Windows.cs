@@ -107,7 +107,7 @@ namespace IMU_SDK_TABBED
                 ReadSerialPortDiag(spSerialPort, bLogString);
                 Application.DoEvents();
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     strDiagReadString = string.Empty;
                     strReadMultiString = string.Empty;
@@ -144,7 +144,7 @@ namespace IMU_SDK_TABBED
                 }
 
               //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?dr" + "\r");
                     Sleep(500);
@@ -188,7 +188,7 @@ namespace IMU_SDK_TABBED
                 Application.DoEvents();
 
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?baud" + "\r");
                     Sleep(100);
@@ -214,7 +214,7 @@ namespace IMU_SDK_TABBED
 
                 //**************************************************
                 //Check for comms, then get device serial number
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?is" + "\r");
                     Sleep(500);
@@ -246,7 +246,7 @@ namespace IMU_SDK_TABBED
                 }
                 Application.DoEvents();
 
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     
                     pbConfigProgress.Value = 30;
@@ -324,7 +324,7 @@ namespace IMU_SDK_TABBED
 
                 Application.DoEvents();
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?filten" + "\r");
                     Sleep(500);
@@ -363,7 +363,7 @@ namespace IMU_SDK_TABBED
                 pbConfigProgress.Value = 35;
 
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     bDiagGyroCollection = true;
                     strReadMultiString = "";
@@ -428,7 +428,7 @@ namespace IMU_SDK_TABBED
                 strPrecomputedCutoffConstant = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", dCutoffConstant);
                 strPrecomputedStopFreqConstantButter = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0,6:0.00}", dStopFreqConstantButter);
 
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?filttype,g" + "\r");
                     Sleep(500);
@@ -541,7 +541,7 @@ namespace IMU_SDK_TABBED
                 Application.DoEvents();
                 //**************************************************
                 pbConfigProgress.Value = 45;
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     // DSP and IRS devices are not asked for accelerometer filters.
                     // strFiltTypeAccel keeps its earlier value and still goes into the test file
@@ -695,7 +695,7 @@ namespace IMU_SDK_TABBED
                 tbSelectTestFiltFileName.Text = MAIN_DORBEDOR_FILE_PATH + zImuDevice.IMUTestFiltFileName;
 
                 //**************************************************
-                if (intConnectionRetrys < 2 && !IsDspOrIrsDevice())
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES && !IsDspOrIrsDevice())
                 {
                     bDiagGyroCollection = true;
                     strReadMultiString = string.Empty;
@@ -757,7 +757,7 @@ namespace IMU_SDK_TABBED
                 //**************************************************
                 bDiagGyroCollection = true;
                 strReadMultiString = string.Empty;
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     if (zImuDevice.eDevicetype == DeviceTypeEnum.G_350N || zImuDevice.eDevicetype == DeviceTypeEnum.DSP1760U_3 || zImuDevice.eDevicetype == DeviceTypeEnum.DSP1760U_2 || zImuDevice.eDevicetype == DeviceTypeEnum.DSP1760U_1)
                         WriteSerialData(spSerialPort, "?fc20,g" + "\r");
@@ -820,7 +820,7 @@ namespace IMU_SDK_TABBED
                 Application.DoEvents();
 
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?rotfmt" + "\r");
                     Sleep(500);
@@ -849,7 +849,7 @@ namespace IMU_SDK_TABBED
                 Application.DoEvents();
 
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?rotunits" + "\r");
                     Sleep(500);
@@ -910,7 +910,7 @@ namespace IMU_SDK_TABBED
                 }
                 Application.DoEvents();
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     if (!IsDspOrIrsDevice())
                     {
@@ -1000,7 +1000,7 @@ namespace IMU_SDK_TABBED
                }
                 Application.DoEvents();
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?msync" + "\r");
                     Sleep(500);
@@ -1029,7 +1029,7 @@ namespace IMU_SDK_TABBED
                 Application.DoEvents();
                 pbConfigProgress.Value = 80;
                 //**************************************************
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     WriteSerialData(spSerialPort, "?tempunits" + "\r");
                     Sleep(500);
@@ -1092,7 +1092,7 @@ namespace IMU_SDK_TABBED
 
                  //**************************************************
                 WriteSerialData(spSerialPort, "=debug,0" + "\r");
-                if (intConnectionRetrys < 2)
+                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     gbSemiCustomFillters.Enabled = true;
                     gbGyroFilterCoeffs.Enabled = true;

@@ -7,7 +7,7 @@ namespace IMU_SDK_TABBED
     partial class ImuBinaryParser
     {
         // Frame length chosen by bFindImuHeader; 56, the frame buffer's size, until a header is seen.
-        private static int intIMU_FRAME_SIZE_IN_BYTES = 56;
+        private static int intIMU_FRAME_SIZE_IN_BYTES = IMU.RECORD_MAX_SIZE;
 
         private string caOutBuf;
 

@@ -395,17 +395,15 @@ namespace IMU_SDK_TABBED
                             }
                             else if (uiDataByte == 0xaa)
                             {
-                                // This self-test frame size is the value of BIT_DATA_8, which is
-                                // 11 bytes.
-                                intIMU_FRAME_SIZE_IN_BYTES = BIT_DATA_8;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.BIT_PACKET_SIZE;
                             }
                             else if (uiDataByte == 0xab)
                             {
-                                intIMU_FRAME_SIZE_IN_BYTES = 13;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.BIT2_PACKET_SIZE;
                             }
                             else if (uiDataByte == 0xda)
                             {
-                                intIMU_FRAME_SIZE_IN_BYTES = 32;
+                                intIMU_FRAME_SIZE_IN_BYTES = IMU.METADATA_PACKET_SIZE;
                             }
                         }
                         // The state always returns to idle after a type byte, whether or not it
