@@ -150,10 +150,6 @@ namespace IMU_SDK_TABBED
         /// </summary>
         public const int BIT_PACKET_SIZE = 11;
         public const int BIT2_PACKET_SIZE = 13;
-        /// <summary>
-        /// Besides any metadata meaning, the value 32 is used as the status offset in Rev B and C
-        /// frames and as the CRC offset in Rev A frames.
-        /// </summary>
         public const int METADATA_PACKET_SIZE = 32;
         public const int BIT_PACKET_STRING_SIZE = 22;
         public const int BIT2_PACKET_STRING_SIZE = 26;
@@ -532,7 +528,7 @@ namespace IMU_SDK_TABBED
                             form1Object.SetText(form1Object.tbTemperature, fTemperature.ToString());
 
                             //crc
-                            UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, METADATA_PACKET_SIZE);
+                            UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, 32);
 
                             zaImuFrame.ui32CRC = ReverseUInt32Bytes(crctest);
                             form1Object.SetText(form1Object.tbCheckSum, zaImuFrame.ui32CRC.ToString("X"));
@@ -613,7 +609,7 @@ namespace IMU_SDK_TABBED
                         form1Object.SetText(form1Object.tbTemperature, fTemperature.ToString());
 
                         //crc
-                        UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, METADATA_PACKET_SIZE);
+                        UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, 32);
 
                         zaImuFrame.ui32CRC = ReverseUInt32Bytes(crctest);
                         form1Object.SetText(form1Object.tbCheckSum, zaImuFrame.ui32CRC.ToString("X"));
@@ -816,7 +812,7 @@ namespace IMU_SDK_TABBED
                     zaImuFrame.rAccelZ = form1Object.ReadSingleBigEndian(zFullFrameByteBuffer, 24);
 
                     //imu err
-                    zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                    zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
 
                     //need to place here to be able to paint cross
                     form1Object.ProcessHorizonPaint(zaImuFrame.rAccelX, zaImuFrame.rAccelY, zaImuFrame.rAccelZ,
@@ -877,7 +873,7 @@ namespace IMU_SDK_TABBED
                             form1Object.SetText(form1Object.tbAccelZ, zaImuFrame.rAccelZ.ToString("0.0000"));
 
                             //crc
-                            UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, RECORD_A_SIZE);
+                            UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, 36);
 
                             zaImuFrame.ui32CRC = ReverseUInt32Bytes(crctest);
                             form1Object.SetText(form1Object.tbCheckSum, zaImuFrame.ui32CRC.ToString("X"));
@@ -906,7 +902,7 @@ namespace IMU_SDK_TABBED
                             form1Object.SetText(form1Object.tbDCSeqErrors, form1Object.intImuSeqNumError.ToString());
 
                             //led status bits
-                            zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                            zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
                             form1Object.ui8StatusValue = zaImuFrame.ui8Status;
                             form1Object.SetText(form1Object.tbStatus, zaImuFrame.ui8Status.ToString("X"));
                         }
@@ -955,7 +951,7 @@ namespace IMU_SDK_TABBED
                         form1Object.SetText(form1Object.tbAccelZ, zaImuFrame.rAccelZ.ToString("0.0000"));
 
                         //crc
-                        UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, RECORD_A_SIZE);
+                        UInt32 crctest = System.BitConverter.ToUInt32(zFullFrameByteBuffer, 36);
 
                         zaImuFrame.ui32CRC = ReverseUInt32Bytes(crctest);
                         form1Object.SetText(form1Object.tbCheckSum, zaImuFrame.ui32CRC.ToString("X"));
@@ -984,7 +980,7 @@ namespace IMU_SDK_TABBED
                         form1Object.SetText(form1Object.tbDCSeqErrors, form1Object.intImuSeqNumError.ToString());
 
                         //led status bits
-                        zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                        zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
                         form1Object.ui8StatusValue = zaImuFrame.ui8Status;
                         form1Object.SetText(form1Object.tbStatus, zaImuFrame.ui8Status.ToString("X"));
                     }
@@ -1171,7 +1167,7 @@ namespace IMU_SDK_TABBED
                     zaImuFrame.rAccelZ = form1Object.ReadSingleBigEndian(zFullFrameByteBuffer, 24);
 
                     //imu err
-                    zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                    zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
 
                     //used to keep track of failures
                     form1Object.ui8StatusValue = zaImuFrame.ui8Status;
@@ -1193,7 +1189,7 @@ namespace IMU_SDK_TABBED
                             iOutputCounter = 0;
 
                             //vary the cycle length so that every seq format gets written to the GUI
-                            if (iFormatCcycle++ > BIT2_CHECKSUM)
+                            if (iFormatCcycle++ > 12)
                             {
                                 // Cycle length for the Rev C logging view. It steps through 10,
                                 // 11, 12, 13 and back to 10, so successive refreshes land on
@@ -1241,7 +1237,7 @@ namespace IMU_SDK_TABBED
                             zaImuFrame.rTemperatureMagData = form1Object.ReadSingleBigEndian(zFullFrameByteBuffer, 28);
 
                             //imu err
-                            zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                            zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
                             form1Object.SetText(form1Object.tbStatus, zaImuFrame.ui8Status.ToString("X"));
 
                             //used to keep track of failures
@@ -1295,7 +1291,7 @@ namespace IMU_SDK_TABBED
                             form1Object.SetText(form1Object.tbDCSeqErrors, form1Object.intImuSeqNumError.ToString());
 
                             //led status bits
-                            zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                            zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
                             form1Object.ui8StatusValue = zaImuFrame.ui8Status;
                             form1Object.SetText(form1Object.tbStatus, zaImuFrame.ui8Status.ToString("X"));
                         }
@@ -1343,7 +1339,7 @@ namespace IMU_SDK_TABBED
                         zaImuFrame.rTemperatureMagData = form1Object.ReadSingleBigEndian(zFullFrameByteBuffer, 28);
 
                         //imu err
-                        zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                        zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
                         form1Object.SetText(form1Object.tbStatus, zaImuFrame.ui8Status.ToString("X"));
 
                         //used to keep track of failures
@@ -1394,7 +1390,7 @@ namespace IMU_SDK_TABBED
                         form1Object.SetText(form1Object.tbDCSeqErrors, form1Object.intImuSeqNumError.ToString());
 
                         //led status bits
-                        zaImuFrame.ui8Status = zFullFrameByteBuffer[METADATA_PACKET_SIZE];
+                        zaImuFrame.ui8Status = zFullFrameByteBuffer[32];
                         form1Object.ui8StatusValue = zaImuFrame.ui8Status;
                         form1Object.SetText(form1Object.tbStatus, zaImuFrame.ui8Status.ToString("X"));
                     }

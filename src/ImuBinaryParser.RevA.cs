@@ -55,10 +55,10 @@ namespace IMU_SDK_TABBED
             ImuDataStructure.i16Temp = Convert.ToInt16(strImuFrameString.Substring(60, 4), 16);
             // The temperature is kept as a double so that dividing by 100 keeps the fraction.
             double degC = Convert.ToSingle(ImuDataStructure.i16Temp);
-            // The checksum metadata entry decides the temperature scale: when it contains "100"
+            // The temperature units page (12) decides the temperature scale: when it contains "100"
             // the raw count is in hundredths of a degree, so 2345 becomes 23.45 C; otherwise the
             // raw count is written as is.
-            if (zaMetadataArray[BIT2_CHECKSUM].Contains("100"))
+            if (zaMetadataArray[12].Contains("100"))
                 {
                 degC = degC / 100;
             }

@@ -22,10 +22,10 @@ namespace IMU_SDK_TABBED
                 sRecordB.rGyroY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(16, 8)));                
                 sRecordB.rGyroZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(24, 8)));                
                 sRecordB.rAccelX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(32, 8)));                
-                sRecordB.rAccelY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(RECORD_B_SIZE, 8)));                
+                sRecordB.rAccelY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(40, 8)));                
                 sRecordB.rAccelZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(48, 8)));                
                 sRecordB.ui32Timestamp = Convert.ToUInt32(strImuFrameString.Substring(56, 8), 16);                
-                sRecordB.ui8Status = Convert.ToByte(strImuFrameString.Substring(MAX_BUFFER_SIZE, 2), 16);                
+                sRecordB.ui8Status = Convert.ToByte(strImuFrameString.Substring(64, 2), 16);                
                 sRecordB.ui8Seq = Convert.ToByte(strImuFrameString.Substring(66, 2), 16);                
                 sRecordB.i16Temp = Convert.ToInt16(strImuFrameString.Substring(68, 4), 16);
 
@@ -33,12 +33,12 @@ namespace IMU_SDK_TABBED
                 double fTempVal = Convert.ToSingle(sRecordB.i16Temp);
                 // Only when this metadata entry contains "100" is the raw temperature scaled by
                 // 1/100 (e.g. 2534 becomes 25.34); otherwise the raw count is written unchanged.
-                if (zaMetadataArray[BIT2_CHECKSUM].Contains("100"))
+                if (zaMetadataArray[12].Contains("100"))
                 {
                     fTempVal = fTempVal / 100;
                 }
 
-                sRecordB.ui32CRC = Convert.ToUInt32(strImuFrameString.Substring(RECORD_A_STRING_SIZE, 8), 16);
+                sRecordB.ui32CRC = Convert.ToUInt32(strImuFrameString.Substring(72, 8), 16);
 
                
 
@@ -94,7 +94,7 @@ namespace IMU_SDK_TABBED
                 uint val32 = 0;
 
                 //Calculat the checsum on bytes
-                strImuFrameString = strImuFrameString.Substring(0, RECORD_A_STRING_SIZE); //Make sure we only have bytes before the CRC
+                strImuFrameString = strImuFrameString.Substring(0, 72); //Make sure we only have bytes before the CRC
                 // The checksum covers the hex text before the CRC field only, decoded to bytes.
                 byDecodedString = HexHelper.FromHex(strImuFrameString);
                 val32 = crc.ComputeChecksum(byDecodedString);

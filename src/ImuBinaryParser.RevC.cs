@@ -27,7 +27,7 @@ namespace IMU_SDK_TABBED
                 zRecordCStruct.rGyroY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(16, 8)));
                 zRecordCStruct.rGyroZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(24, 8)));
                 zRecordCStruct.rAccelX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(32, 8)));
-                zRecordCStruct.rAccelY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(ImuBinaryParser.RECORD_B_SIZE, 8)));
+                zRecordCStruct.rAccelY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(40, 8)));
                 zRecordCStruct.rAccelZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(48, 8)));
                 zRecordCStruct.ui8Seq = Convert.ToByte(strImuFrameString.Substring(66, 2), 16);
 
@@ -40,7 +40,7 @@ namespace IMU_SDK_TABBED
                     zRecordCStruct.rTemperature = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(56, 8)));
                     // Temperature is divided by 100 only when that metadata entry contains "100".
                     // Otherwise the raw decoded value is kept.
-                    if (zaMetadataArray[ImuBinaryParser.BIT2_CHECKSUM].Contains ("100"))
+                    if (zaMetadataArray[12].Contains ("100"))
                     {
                         zRecordCStruct.rTemperature = zRecordCStruct.rTemperature / 100.0F;
                     }
@@ -78,7 +78,7 @@ namespace IMU_SDK_TABBED
                 }
 
 
-                zRecordCStruct.ui8Status = Convert.ToByte(strImuFrameString.Substring(ImuBinaryParser.MAX_BUFFER_SIZE, 2), 16);
+                zRecordCStruct.ui8Status = Convert.ToByte(strImuFrameString.Substring(64, 2), 16);
                 zRecordCStruct.ui32CRC = Convert.ToUInt32(strImuFrameString.Substring(68, 8), 16);
 
                 // The first four Rev C frames are not written and keep the timestamp at zero.
