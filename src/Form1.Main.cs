@@ -237,8 +237,7 @@ namespace IMU_SDK_TABBED
             zImuDevice.blnIsDiagConfigured = false;
 
             blnToolTipsDisplayed = false;
-            bool blnIsDataAvailable = false;
-            SetLoggingMagVisibilty(blnIsDataAvailable);
+            SetLoggingMagVisibilty(false);
 
             eSerialPortReadType = SerialReadTypeEnum.IMU_SENSORS;
             zImuDevice.blnIsDataEventHandlerConnected = false;
@@ -424,8 +423,6 @@ namespace IMU_SDK_TABBED
             // When blnIsBinary is false no file is opened, yet the method still returns true.
             if (blnIsBinary)
             {
-                bool blnExistant = File.Exists(strFilename);
-
                 // Create truncates an existing file, so no older bytes remain past the new data.
                 System.IO.BinaryWriter zDataFileAdd = new BinaryWriter(new FileStream(strFilename, FileMode.Create));
 
@@ -514,7 +511,7 @@ namespace IMU_SDK_TABBED
                         }
 
                         //handle data byte processing here.
-                        GetBinaryFramedData(Convert.ToByte(rBuffer[intDataByte]), ref zImuDevice, ref frameString, ref blnIsFullFrame, ref zImuFrame, this);
+                        GetBinaryFramedData(rBuffer[intDataByte], ref zImuDevice, ref frameString, ref blnIsFullFrame, ref zImuFrame, this);
 
                         if (frameString != null)
                         {
@@ -672,11 +669,7 @@ namespace IMU_SDK_TABBED
 
                         // The sequence byte's position depends on the format: 29 for 0x55, and 33
                         // for 0x56 and 0x57.
-                        byte zNewSeqByteNum = 0;
-                        zNewSeqByteNum = zSerialDevice.uiByteArray[zSerialDevice.intSeqNumberByte];
-
-                        byte ui8CurrAppSeqNum = 0;
-                        ui8CurrAppSeqNum = zNewSeqByteNum;
+                        byte zNewSeqByteNum = zSerialDevice.uiByteArray[zSerialDevice.intSeqNumberByte];
 
                         if (zSerialDevice.uiByteSequenceNum != zNewSeqByteNum)
                         {
@@ -694,7 +687,7 @@ namespace IMU_SDK_TABBED
 
                         // The next expected value follows the received one, whether or not it
                         // matched, and wraps from 127 to 0 as the unit counts.
-                        zSerialDevice.uiByteSequenceNum = ui8CurrAppSeqNum;
+                        zSerialDevice.uiByteSequenceNum = zNewSeqByteNum;
 
                         if (zSerialDevice.uiByteSequenceNum == ImuBinaryParser.MAX_SEQ_NUMBER - 1)
                         {
@@ -721,9 +714,7 @@ namespace IMU_SDK_TABBED
 
                         // Only the frame's own bytes are kept as hex. For example, a 36-byte frame
                         // becomes 72 characters, although the buffer is 56 bytes long.
-                        int intQtyBytesToHexStr = (int)(intIMU_FRAME_SIZE_IN_BYTES * 2);
-
-                        frameString.Substring(0, intQtyBytesToHexStr);
+                        int intQtyBytesToHexStr = intIMU_FRAME_SIZE_IN_BYTES * 2;
 
                         frameString = frameString.Substring(0, intQtyBytesToHexStr);
 
@@ -1065,9 +1056,6 @@ namespace IMU_SDK_TABBED
         {
             // HH is the 24-hour clock, so runs in the morning and evening get different names.
             string strTimeStamp = DateTime.Now.ToString("MM_dd_yy_HH_mm");
-
-            strTimeStamp = DateTime.Now.ToString("MM_dd_yy_HH_mm");
-
 
             // Name pattern: DIAG_REPORT_<device type>_<serial number>_<timestamp>.txt in the
             // application folder. The BIT log below follows the same pattern.

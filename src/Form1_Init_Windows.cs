@@ -175,10 +175,10 @@ namespace IMU_SDK_TABBED
                             // float precision before it is widened to double. A rate of 0 yields
                             // infinity rather than an exception, since this is double division;
                             // non-numeric text throws.
-                            drMetersUnitCoeff = ((double)9.80655f) / Convert.ToDouble(subString);
-                            drFeetUnitCoeff = ((double)32.1737f) / Convert.ToDouble(subString);
-                            drDeltaRadCoeff = ((double)50) / Convert.ToDouble(subString);
-                            drDeltaDegCoeff = ((double)2864.79f) / Convert.ToDouble(subString);
+                            drMetersUnitCoeff = 9.80655f / Convert.ToDouble(subString);
+                            drFeetUnitCoeff = 32.1737f / Convert.ToDouble(subString);
+                            drDeltaRadCoeff = 50.0 / Convert.ToDouble(subString);
+                            drDeltaDegCoeff = 2864.79f / Convert.ToDouble(subString);
                             zImuDevice.zConfigSettings.strDataRate = subString;
                             tbDiagDataRate.Text = zImuDevice.zConfigSettings.strDataRate;
                         }

@@ -303,7 +303,6 @@ namespace IMU_SDK_TABBED
         private static int iCheckSeqErr(int iSeqNumber, int iExpectedSeq,
           int iFirstDataPacket, StreamWriter ErrFile)
         {
-            char[] ucaBuf = new char[MAX_BUFFER_SIZE];
             int ret = PASS;
 
             // check sequence number except for first packet, unless this is the first data packet
@@ -370,7 +369,7 @@ namespace IMU_SDK_TABBED
                     zaImuFrame.i16Temp = (Int16)test;
 
                     //Note: temperature is in internal units of degrees Celsius times 100.
-                    fTemperature = Convert.ToSingle(zaImuFrame.i16Temp);
+                    fTemperature = zaImuFrame.i16Temp;
 
                     if (form1Object.blnTempUnitsIs100 == true)
                     {
@@ -517,7 +516,7 @@ namespace IMU_SDK_TABBED
                             zaImuFrame.i16Temp = (Int16)test;
 
                             //Note: temperature is in internal units of degrees Celsius times 100.
-                            fTemperature = Convert.ToSingle(zaImuFrame.i16Temp);
+                            fTemperature = zaImuFrame.i16Temp;
 
                             if (form1Object.blnTempUnitsIs100 == true)
                             {
@@ -598,7 +597,7 @@ namespace IMU_SDK_TABBED
                         zaImuFrame.i16Temp = (Int16)test;
 
                         //Note: temperature is in internal units of degrees Celsius times 100.
-                        fTemperature = Convert.ToSingle(zaImuFrame.i16Temp);
+                        fTemperature = zaImuFrame.i16Temp;
 
                         if (form1Object.blnTempUnitsIs100 == true)
                         {
@@ -737,7 +736,7 @@ namespace IMU_SDK_TABBED
                     zaImuFrame.i16Temp = (Int16)test;
 
                     //Note: temperature is in internal units of degrees Celsius times 100.
-                    fTemperature = Convert.ToSingle(zaImuFrame.i16Temp);
+                    fTemperature = zaImuFrame.i16Temp;
 
                     if (form1Object.blnTempUnitsIs100 == true)
                     {
@@ -884,7 +883,7 @@ namespace IMU_SDK_TABBED
                             zaImuFrame.i16Temp = (Int16)test;
 
                             //Note: temperature is in internal units of degrees Celsius times 100.
-                            fTemperature = Convert.ToSingle(zaImuFrame.i16Temp);
+                            fTemperature = zaImuFrame.i16Temp;
 
                             if (form1Object.blnTempUnitsIs100 == true)
                             {
@@ -962,7 +961,7 @@ namespace IMU_SDK_TABBED
                         zaImuFrame.i16Temp = (Int16)test;
 
                         //Note: temperature is in internal units of degrees Celsius times 100.
-                        fTemperature = Convert.ToSingle(zaImuFrame.i16Temp);
+                        fTemperature = zaImuFrame.i16Temp;
 
                         if (form1Object.blnTempUnitsIs100 == true)
                         {

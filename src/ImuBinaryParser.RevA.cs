@@ -43,18 +43,18 @@ namespace IMU_SDK_TABBED
             try
             {
             // Parse the received ASCII to individual Sensor Data units
-            ImuDataStructure.rGyroX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(8, 8)));
-            ImuDataStructure.rGyroY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(16, 8)));
-            ImuDataStructure.rGyroZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(24, 8)));
+            ImuDataStructure.rGyroX = rProcessFloatValueFromString(strImuFrameString.Substring(8, 8));
+            ImuDataStructure.rGyroY = rProcessFloatValueFromString(strImuFrameString.Substring(16, 8));
+            ImuDataStructure.rGyroZ = rProcessFloatValueFromString(strImuFrameString.Substring(24, 8));
 
-            ImuDataStructure.rAccelX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(32, 8)));
-            ImuDataStructure.rAccelY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(40, 8)));
-            ImuDataStructure.rAccelZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(48, 8)));
+            ImuDataStructure.rAccelX = rProcessFloatValueFromString(strImuFrameString.Substring(32, 8));
+            ImuDataStructure.rAccelY = rProcessFloatValueFromString(strImuFrameString.Substring(40, 8));
+            ImuDataStructure.rAccelZ = rProcessFloatValueFromString(strImuFrameString.Substring(48, 8));
             ImuDataStructure.ui8Status = Convert.ToByte(strImuFrameString.Substring(56, 2), 16);
             ImuDataStructure.ui8Seq = Convert.ToByte(strImuFrameString.Substring(58, 2), 16);
             ImuDataStructure.i16Temp = Convert.ToInt16(strImuFrameString.Substring(60, 4), 16);
             // The temperature is kept as a double so that dividing by 100 keeps the fraction.
-            double degC = Convert.ToSingle(ImuDataStructure.i16Temp);
+            double degC = ImuDataStructure.i16Temp;
             // The temperature units page (12) decides the temperature scale: when it contains "100"
             // the raw count is in hundredths of a degree, so 2345 becomes 23.45 C; otherwise the
             // raw count is written as is.

@@ -18,19 +18,19 @@ namespace IMU_SDK_TABBED
             try
             {
                 
-                sRecordB.rGyroX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(8, 8)));                
-                sRecordB.rGyroY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(16, 8)));                
-                sRecordB.rGyroZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(24, 8)));                
-                sRecordB.rAccelX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(32, 8)));                
-                sRecordB.rAccelY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(40, 8)));                
-                sRecordB.rAccelZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(48, 8)));                
+                sRecordB.rGyroX = rProcessFloatValueFromString(strImuFrameString.Substring(8, 8));                
+                sRecordB.rGyroY = rProcessFloatValueFromString(strImuFrameString.Substring(16, 8));                
+                sRecordB.rGyroZ = rProcessFloatValueFromString(strImuFrameString.Substring(24, 8));                
+                sRecordB.rAccelX = rProcessFloatValueFromString(strImuFrameString.Substring(32, 8));                
+                sRecordB.rAccelY = rProcessFloatValueFromString(strImuFrameString.Substring(40, 8));                
+                sRecordB.rAccelZ = rProcessFloatValueFromString(strImuFrameString.Substring(48, 8));                
                 sRecordB.ui32Timestamp = Convert.ToUInt32(strImuFrameString.Substring(56, 8), 16);                
                 sRecordB.ui8Status = Convert.ToByte(strImuFrameString.Substring(64, 2), 16);                
                 sRecordB.ui8Seq = Convert.ToByte(strImuFrameString.Substring(66, 2), 16);                
                 sRecordB.i16Temp = Convert.ToInt16(strImuFrameString.Substring(68, 4), 16);
 
                 //Apply to temp value based on type of ARW meta data
-                double fTempVal = Convert.ToSingle(sRecordB.i16Temp);
+                double fTempVal = sRecordB.i16Temp;
                 // Only when this metadata entry contains "100" is the raw temperature scaled by
                 // 1/100 (e.g. 2534 becomes 25.34); otherwise the raw count is written unchanged.
                 if (zaMetadataArray[12].Contains("100"))

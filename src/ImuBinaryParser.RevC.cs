@@ -23,12 +23,12 @@ namespace IMU_SDK_TABBED
             try
             {
                 
-                zRecordCStruct.rGyroX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(8, 8)));
-                zRecordCStruct.rGyroY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(16, 8)));
-                zRecordCStruct.rGyroZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(24, 8)));
-                zRecordCStruct.rAccelX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(32, 8)));
-                zRecordCStruct.rAccelY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(40, 8)));
-                zRecordCStruct.rAccelZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(48, 8)));
+                zRecordCStruct.rGyroX = rProcessFloatValueFromString(strImuFrameString.Substring(8, 8));
+                zRecordCStruct.rGyroY = rProcessFloatValueFromString(strImuFrameString.Substring(16, 8));
+                zRecordCStruct.rGyroZ = rProcessFloatValueFromString(strImuFrameString.Substring(24, 8));
+                zRecordCStruct.rAccelX = rProcessFloatValueFromString(strImuFrameString.Substring(32, 8));
+                zRecordCStruct.rAccelY = rProcessFloatValueFromString(strImuFrameString.Substring(40, 8));
+                zRecordCStruct.rAccelZ = rProcessFloatValueFromString(strImuFrameString.Substring(48, 8));
                 zRecordCStruct.ui8Seq = Convert.ToByte(strImuFrameString.Substring(66, 2), 16);
 
                 // The low two bits of the sequence number select what the slot at offset 56 holds:
@@ -37,7 +37,7 @@ namespace IMU_SDK_TABBED
                 iScaleFactorTypePacket = zRecordCStruct.ui8Seq % 4;
                 if (0 == iScaleFactorTypePacket)
                 {
-                    zRecordCStruct.rTemperature = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(56, 8)));
+                    zRecordCStruct.rTemperature = rProcessFloatValueFromString(strImuFrameString.Substring(56, 8));
                     // Temperature is divided by 100 only when that metadata entry contains "100".
                     // Otherwise the raw decoded value is kept.
                     if (zaMetadataArray[12].Contains ("100"))
@@ -54,7 +54,7 @@ namespace IMU_SDK_TABBED
                 }
                 else if (1 == iScaleFactorTypePacket)
                 {
-                    zRecordCStruct.rMagX = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(56, 8)));
+                    zRecordCStruct.rMagX = rProcessFloatValueFromString(strImuFrameString.Substring(56, 8));
                     rLastMagX = zRecordCStruct.rMagX;
                     zRecordCStruct.rTemperature = rLastTemperature;
                     zRecordCStruct.rMagY = rLastMagY;
@@ -62,7 +62,7 @@ namespace IMU_SDK_TABBED
                 }
                 else if (2 == iScaleFactorTypePacket)
                 {
-                    zRecordCStruct.rMagY = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(56, 8)));
+                    zRecordCStruct.rMagY = rProcessFloatValueFromString(strImuFrameString.Substring(56, 8));
                     rLastMagY = zRecordCStruct.rMagY;
                     zRecordCStruct.rTemperature = rLastTemperature;
                     zRecordCStruct.rMagX = rLastMagX;
@@ -70,7 +70,7 @@ namespace IMU_SDK_TABBED
                 }
                 else if (3 == iScaleFactorTypePacket)
                 {
-                    zRecordCStruct.rMagZ = Convert.ToSingle(rProcessFloatValueFromString(strImuFrameString.Substring(56, 8)));
+                    zRecordCStruct.rMagZ = rProcessFloatValueFromString(strImuFrameString.Substring(56, 8));
                     rLastMagZ = zRecordCStruct.rMagZ;
                     zRecordCStruct.rTemperature = rLastTemperature;
                     zRecordCStruct.rMagX = rLastMagX;

@@ -45,10 +45,10 @@ namespace IMU_SDK_TABBED
         public const UInt32 HIGH_WORD_MASK = 0xFFFF0000;
         public const UInt32 BYTE_MASK = 0x000000FF;
 
-        public const Single MAG_FIELD_INVALID_MAX = (float)10.0;
-        public const Single MAG_FIELD_INVALID_MIN = (float)-10.0;
-        public const Single TEMPERATURE_INVALID_MAX = (float)75.0;
-        public const Single TEMPERATURE_INVALID_MIN = (float)(-50.0);
+        public const Single MAG_FIELD_INVALID_MAX = 10.0f;
+        public const Single MAG_FIELD_INVALID_MIN = -10.0f;
+        public const Single TEMPERATURE_INVALID_MAX = 75.0f;
+        public const Single TEMPERATURE_INVALID_MIN = -50.0f;
 
         public const int FAILED_GYRO_A_SLD = 0;
         public const int FAILED_GYRO_A_MODDAC = 1;
@@ -186,14 +186,12 @@ namespace IMU_SDK_TABBED
                     }
                     intFilePosition = intFilePosition + iBytestoRead;
 
-                    Convert.ToInt32(intFilePosition / fileLength);
-
                     // Gives 0..100 because the position never exceeds the length; for example 4096
                     // of 8192 bytes gives 50.
                     form1Object.progressBarLoggingParse.Value = Convert.ToInt32(((double)intFilePosition / (double)fileLength) * 100);
                     for (int i = 0; i < iBytestoRead; i++)
                     {
-                        GetBinaryFramedDataParser(Convert.ToByte(bytIMUFileData[i]), ref zImuDevice, ref processRawString, ref isRxFullFrame);
+                        GetBinaryFramedDataParser(bytIMUFileData[i], ref zImuDevice, ref processRawString, ref isRxFullFrame);
                         // Pumping messages for every byte keeps the form responsive, but it also
                         // allows UI events to run in the middle of a parse.
                         Application.DoEvents();
@@ -263,7 +261,7 @@ namespace IMU_SDK_TABBED
                     }
                 }
 
-                zSerialDevice.uiByteArray[zSerialDevice.intTotalFrameCount] = (byte)uiDataByte;
+                zSerialDevice.uiByteArray[zSerialDevice.intTotalFrameCount] = uiDataByte;
                 zSerialDevice.intTotalFrameCount = zSerialDevice.intTotalFrameCount + 1;
 
                 //Decide SYNC
@@ -291,7 +289,6 @@ namespace IMU_SDK_TABBED
                     // Offsets 27 and 28 are fixed positions in the buffer whatever the frame type.
                     uiIMU_Data8 = zSerialDevice.uiByteArray[28];
 
-                    uiSeqNum = 0;
                     uiSeqNum = zSerialDevice.uiByteArray[27];
                     zSerialDevice.uiByteSequenceNum = uiSeqNum;
 
@@ -476,7 +473,6 @@ namespace IMU_SDK_TABBED
             if ((iTemp < TEMPERATURE_INVALID_MIN) || (iTemp > TEMPERATURE_INVALID_MAX))
             {
                 strBuffer = String.Format("Temperature: {0:x}.  ", iTemp);
-                int len = strBuffer.Length;
                 writeErrorFile.WriteLine(strBuffer);
                 blnTempIsValid = false;
             }
@@ -494,7 +490,6 @@ namespace IMU_SDK_TABBED
             if ((rMagValue > MAG_FIELD_INVALID_MAX) || (rMagValue < MAG_FIELD_INVALID_MIN))
             {
                 strBuffer = String.Format("Mag Value: {0:f}.  ", rMagValue);
-                int len = strBuffer.Length;
                 writeErrorFile.WriteLine(strBuffer);
                 blnMagIsValid = false;
             }
@@ -511,7 +506,6 @@ namespace IMU_SDK_TABBED
             {
                 strBuffer = String.Format("Bad CRC!  Received {0:X}, calculated {1:X}.",
                   uiRxCRC, uiMyCRC);
-                int len = strBuffer.Length;
                 writeErrorFile.WriteLine(strBuffer);
                 blnCrcMatches = false;
             }
