@@ -23,7 +23,7 @@ namespace IMU_SDK_TABBED
         public AutoDetect()
         {
      
-            port.DataReceived += new SerialDataReceivedEventHandler(serialPort1_DataReceived);
+            port.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
            
             baudFound = 0;
   
@@ -89,7 +89,7 @@ namespace IMU_SDK_TABBED
 
             // The handler is detached only after the scan, so any bytes arriving while the last
             // port closes still set the flags on this instance.
-            port.DataReceived -= new SerialDataReceivedEventHandler(serialPort1_DataReceived);
+            port.DataReceived -= new SerialDataReceivedEventHandler(port_DataReceived);
 
             // The port is closed on a separate thread so the constructor returns without waiting
             // on the close.
@@ -115,7 +115,7 @@ namespace IMU_SDK_TABBED
 
 
 
-    private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
+    private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
      {
           try
           {
@@ -152,13 +152,13 @@ namespace IMU_SDK_TABBED
         /// <summary>
         /// Returns false instead of throwing when the port is missing, busy or rejects the speed.
         /// </summary>
-        private bool openPort(string ports, int baud)
+        private bool openPort(string portName, int baud)
         {
             bool retVal = true;
 
             try
             {
-                port.PortName = ports;
+                port.PortName = portName;
                 port.BaudRate = baud;
                 port.DataBits = 8;
                 port.Parity = Parity.None;

@@ -43,15 +43,15 @@ namespace IMU_SDK_TABBED
 				ExitCode retValue = ExitCode.Success;
 
 
-				SerialPort sComPort = zImuDevice.strUUTComPort;
+				SerialPort sComPort = zImuDevice.spUUTComPort;
 
 				// Pause before opening the port so the unit has time to settle after the connect
 				// request.
 				Sleep( 1000 );
 
-				if ( !zImuDevice.strUUTComPort.IsOpen )
+				if ( !zImuDevice.spUUTComPort.IsOpen )
 				{
-					zImuDevice.strUUTComPort.Open( );
+					zImuDevice.spUUTComPort.Open( );
 				}
 								     
 				// Marks the device as being configured for the duration of this read; it is
@@ -244,7 +244,7 @@ namespace IMU_SDK_TABBED
 						// iBaudRate, not from the reply text.
 						zImuDevice.zConfigSettings.strBaudRate = iBaudRate.ToString( );
 						cbConfigBaudRate.SelectedIndex = cbConfigBaudRate.FindStringExact( zImuDevice.zConfigSettings.strBaudRate );							
-				   		cbConfigComPort.SelectedIndex = cbConfigComPort.FindStringExact( zImuDevice.strUUTComPort.PortName );
+				   		cbConfigComPort.SelectedIndex = cbConfigComPort.FindStringExact( zImuDevice.spUUTComPort.PortName );
 				   	}
 				}
 

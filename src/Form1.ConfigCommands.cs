@@ -128,7 +128,7 @@ namespace IMU_SDK_TABBED
                             // AutoDetect finds.
                             WriteSerialData(spSerialPort, "=debug,0\r");
 
-                            zImuDevice.strUUTComPort.Close();
+                            zImuDevice.spUUTComPort.Close();
                             pbConfigProgress.Value = 40;
 
                             //Find the baud and com port to connect to after reset.
@@ -137,7 +137,7 @@ namespace IMU_SDK_TABBED
                             // port object comes from the instance just created.
                             comPort = AutoDetect.portFound;
                             iBaudRate = AutoDetect.baudFound;
-                            zImuDevice.strUUTComPort = autoDetect.port;
+                            zImuDevice.spUUTComPort = autoDetect.port;
 
                             // A null port or zero baud means detection failed. The interface
                             // resets and the board read below still run either way.
@@ -1017,13 +1017,13 @@ namespace IMU_SDK_TABBED
                             // After this, the connection comes entirely from AutoDetect. A null
                             // port or zero baud from AutoDetect means no device was found, and the
                             // remaining steps still run.
-                            zImuDevice.strUUTComPort.Close();
+                            zImuDevice.spUUTComPort.Close();
 
                             //Find the baud and com port to connect to after reset.
                             AutoDetect autoDetect = new AutoDetect();
                             comPort = AutoDetect.portFound;
                             iBaudRate = AutoDetect.baudFound;
-                            zImuDevice.strUUTComPort = autoDetect.port;
+                            zImuDevice.spUUTComPort = autoDetect.port;
 
                             if (comPort != null && iBaudRate != 0)
                             {
@@ -1109,9 +1109,9 @@ namespace IMU_SDK_TABBED
 
                 // The device port is opened separately here, because the test traffic below uses
                 // it rather than spSerialPort.
-                if (zImuDevice.strUUTComPort.IsOpen == false)
+                if (zImuDevice.spUUTComPort.IsOpen == false)
                 {
-                    zImuDevice.strUUTComPort.Open();
+                    zImuDevice.spUUTComPort.Open();
                 }
 
                 String curDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -1121,9 +1121,9 @@ namespace IMU_SDK_TABBED
                 // block flushes it.
                 using (var file = new StreamWriter(strFilename))
                 {
-                    // From here on, spSerialPort refers to zImuDevice.strUUTComPort. All
+                    // From here on, spSerialPort refers to zImuDevice.spUUTComPort. All
                     // test-filter commands and reads use that port, whichever port was passed in.
-                    spSerialPort = zImuDevice.strUUTComPort;
+                    spSerialPort = zImuDevice.spUUTComPort;
 
                     //Send "=debug,1" to turn off streaming.
                     WriteSerialData(spSerialPort, "=debug,1\r");

@@ -106,11 +106,11 @@ namespace IMU_SDK_TABBED
                     Sleep(1000);
 
                     // The port is handed to ProcessSetConfigSettings closed.
-                    if (zImuDevice.strUUTComPort.IsOpen)
+                    if (zImuDevice.spUUTComPort.IsOpen)
                     {
-                        zImuDevice.strUUTComPort.Close();
+                        zImuDevice.spUUTComPort.Close();
                     }
-                    ProcessSetConfigSettings(zImuDevice.strUUTComPort);
+                    ProcessSetConfigSettings(zImuDevice.spUUTComPort);
                 }
                 catch (Exception ex)
                 {
@@ -812,7 +812,7 @@ namespace IMU_SDK_TABBED
                 AutoDetect autoDetectType = new AutoDetect();
                 comPort = AutoDetect.portFound;
                 iBaudRate = AutoDetect.baudFound;
-                zImuDevice.strUUTComPort = autoDetectType.port;
+                zImuDevice.spUUTComPort = autoDetectType.port;
 
                 if (comPort != null && iBaudRate != 0)
                 {                                                               //auto detect had success
@@ -944,13 +944,13 @@ namespace IMU_SDK_TABBED
                     cbAccelScaleEnabled.Enabled = true;
                     cbMagScaleEnabled.Enabled = true;
 
-                    zImuDevice.strUUTComPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.MonitorSP_DataReceived);
+                    zImuDevice.spUUTComPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.MonitorSP_DataReceived);
                     zImuDevice.blnIsDataEventHandlerConnected = true;
                     try
                     {
-                        if (!zImuDevice.strUUTComPort.IsOpen)
+                        if (!zImuDevice.spUUTComPort.IsOpen)
                         {
-                            zImuDevice.strUUTComPort.Open();
+                            zImuDevice.spUUTComPort.Open();
                         }
                         blnSensorStarted = true;
 

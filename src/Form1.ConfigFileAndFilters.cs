@@ -26,8 +26,8 @@ namespace IMU_SDK_TABBED
 
                 // The handler is removed before the port is closed so no further data events reach
                 // MonitorSP_DataReceived during shutdown.
-                zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                zImuDevice.strUUTComPort.DataReceived += null;
+                zImuDevice.spUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                zImuDevice.spUUTComPort.DataReceived += null;
 
                 zImuDevice.blnIsDataEventHandlerConnected = false;
                 // The port is closed on a separate thread, and the loop below waits for it.
@@ -37,7 +37,7 @@ namespace IMU_SDK_TABBED
 
                 // Blocks this UI thread until IsOpen is false. The chart series are cleared only
                 // after the port is closed.
-                while (zImuDevice.strUUTComPort.IsOpen)
+                while (zImuDevice.spUUTComPort.IsOpen)
                 {
                     // wait
                     Sleep(50);

@@ -30,7 +30,7 @@ namespace IMU_SDK_TABBED
                 AutoDetect ad = new AutoDetect();
                 comPort = AutoDetect.portFound;
                 iBaudRate = AutoDetect.baudFound;
-                zImuDevice.strUUTComPort = ad.port;
+                zImuDevice.spUUTComPort = ad.port;
 
                
                 // On a failed detect the red text is shown here and the message box in the outer
@@ -160,7 +160,7 @@ namespace IMU_SDK_TABBED
 
                         // The handler is attached before the port is opened so that the first
                         // bytes raise MonitorSP_DataReceived.
-                        zImuDevice.strUUTComPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                        zImuDevice.spUUTComPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                         zImuDevice.blnIsDataEventHandlerConnected = true;
 
                         try
@@ -183,9 +183,9 @@ namespace IMU_SDK_TABBED
 
                             // Open is skipped if the port is already open, because opening an open
                             // SerialPort throws.
-                            if (zImuDevice.strUUTComPort.IsOpen == false)
+                            if (zImuDevice.spUUTComPort.IsOpen == false)
                             {
-                                zImuDevice.strUUTComPort.Open();
+                                zImuDevice.spUUTComPort.Open();
                             }
 
                             bImuStatus = true;
@@ -198,7 +198,7 @@ namespace IMU_SDK_TABBED
                         {
                             // The handler attached above is removed again, so a later Connect
                             // attaches it only once.
-                            zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                            zImuDevice.spUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                             zImuDevice.blnIsDataEventHandlerConnected = false;
                             MessageBox.Show("Unable to connect :: " + ex.Message, "Sorry, no valid comm's found");
                         }
@@ -349,9 +349,9 @@ namespace IMU_SDK_TABBED
         private void tbIMUAlInOne_Selecting(object sender, TabControlCancelEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            while (zImuDevice.strUUTComPort.IsOpen)
+            while (zImuDevice.spUUTComPort.IsOpen)
             {
-                zImuDevice.strUUTComPort.Close();
+                zImuDevice.spUUTComPort.Close();
                 Sleep(50);
             }
             this.Cursor = Cursors.Default;
@@ -397,10 +397,10 @@ namespace IMU_SDK_TABBED
             if (e.TabPageIndex == 0)
             {
                 timerHeartBeat.Stop();
-                if (zImuDevice.strUUTComPort.IsOpen)
+                if (zImuDevice.spUUTComPort.IsOpen)
                 {
-                    zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                    zImuDevice.strUUTComPort.DataReceived += null;
+                    zImuDevice.spUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                    zImuDevice.spUUTComPort.DataReceived += null;
                     zImuDevice.blnIsDataEventHandlerConnected = false;                    
 
                     // The close runs on its own thread while this thread polls IsOpen every 50 ms;
@@ -409,7 +409,7 @@ namespace IMU_SDK_TABBED
                     CloseMainOnExitThread.Start();
                     this.Cursor = Cursors.WaitCursor;
 
-                    while (zImuDevice.strUUTComPort.IsOpen)
+                    while (zImuDevice.spUUTComPort.IsOpen)
                     {
                         Sleep(50);
                     }
@@ -442,10 +442,10 @@ namespace IMU_SDK_TABBED
 
                     btnLoggingStart.Enabled = true;
 
-                    if (zImuDevice.strUUTComPort.IsOpen)
+                    if (zImuDevice.spUUTComPort.IsOpen)
                     {
-                        zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                        zImuDevice.strUUTComPort.DataReceived += null;
+                        zImuDevice.spUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                        zImuDevice.spUUTComPort.DataReceived += null;
 
                         zImuDevice.blnIsDataEventHandlerConnected = false;
 
@@ -455,7 +455,7 @@ namespace IMU_SDK_TABBED
 
                         this.Cursor = Cursors.WaitCursor;
 
-                        while (zImuDevice.strUUTComPort.IsOpen)
+                        while (zImuDevice.spUUTComPort.IsOpen)
                         { 
                             Sleep(50);
                         }
@@ -467,7 +467,7 @@ namespace IMU_SDK_TABBED
                         {
                             FileInfo f = new FileInfo(zImuDevice.IMUBinaryFileName);
                             tbLoggingFileSize.Text = GetSizeString(f.Length);
-                            zImuDevice.IMUBinaryiFileHandleName.Close();
+                            zImuDevice.IMUBinaryFileHandle.Close();
                         }
 
                         zImuDevice.blnIsLoggingRunning = false;
@@ -509,8 +509,8 @@ namespace IMU_SDK_TABBED
                 buttonResetZoom.Enabled = true;
                 timerHeartBeat.Stop();
 
-                zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                zImuDevice.strUUTComPort.DataReceived += null;
+                zImuDevice.spUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                zImuDevice.spUUTComPort.DataReceived += null;
 
                 zImuDevice.blnIsDataEventHandlerConnected = false;
 
@@ -519,7 +519,7 @@ namespace IMU_SDK_TABBED
                 CloseMainOnExitThread.Start();
 
                 this.Cursor = Cursors.WaitCursor;
-                 while (zImuDevice.strUUTComPort.IsOpen)
+                 while (zImuDevice.spUUTComPort.IsOpen)
                 {
                     Sleep(50);
                 }
@@ -537,7 +537,7 @@ namespace IMU_SDK_TABBED
                 AutoDetect ad = new AutoDetect();
                 comPort = AutoDetect.portFound;
                 iBaudRate = AutoDetect.baudFound;
-                zImuDevice.strUUTComPort = ad.port;
+                zImuDevice.spUUTComPort = ad.port;
 
                 if ((comPort != null) && (iBaudRate != 0.0))
                 {
@@ -568,9 +568,9 @@ namespace IMU_SDK_TABBED
                     tbSettingsSaveFileLocation.Text = "";
                     tbSettingsLoadFileLocation.Text = "";
 
-                    if (zImuDevice.strUUTComPort.IsOpen)
+                    if (zImuDevice.spUUTComPort.IsOpen)
                     {
-                        zImuDevice.strUUTComPort.Close();
+                        zImuDevice.spUUTComPort.Close();
                     }
 
                     // Each settings action disables the settings groups and blocks tab changes for
@@ -584,7 +584,7 @@ namespace IMU_SDK_TABBED
                         gbSettingsSampling.Enabled = false;
                         gbSettingsUnits.Enabled = false;
 
-                        ProcessGetConfig(zImuDevice.strUUTComPort);
+                        ProcessGetConfig(zImuDevice.spUUTComPort);
 
                         this.Cursor = Cursors.Default;
 
@@ -616,7 +616,7 @@ namespace IMU_SDK_TABBED
                         cbMagScaleEnabled.Enabled = false;
 
                       
-                        ProcessSetConfigSettings(zImuDevice.strUUTComPort);
+                        ProcessSetConfigSettings(zImuDevice.spUUTComPort);
 
                         this.Cursor = Cursors.Default;
 
@@ -645,7 +645,7 @@ namespace IMU_SDK_TABBED
                         cbAccelScaleEnabled.Enabled = false;
                         cbMagScaleEnabled.Enabled = false;
 
-                        ProcessConfigResetSettings(zImuDevice.strUUTComPort);
+                        ProcessConfigResetSettings(zImuDevice.spUUTComPort);
 
                         this.Cursor = Cursors.Default;
 
@@ -679,7 +679,7 @@ namespace IMU_SDK_TABBED
                             // The chosen path replaces filename; if the dialog is cancelled, the
                             // name already in the textbox is kept.
                             ProcessTestFiltFileSelection(ref filename);
-                            ProcessTestFilterComand(filename, zImuDevice.strUUTComPort);
+                            ProcessTestFilterComand(filename, zImuDevice.spUUTComPort);
 
                             this.Cursor = Cursors.Default;
 
@@ -845,20 +845,20 @@ namespace IMU_SDK_TABBED
             bool blnIsValidComms = true;
 
             ExitCode status = ExitCode.Success;
-            SerialPort serialPort1 = zImuDevice.strUUTComPort;
+            SerialPort spSerialPort = zImuDevice.spUUTComPort;
 
             strDiagReadString = String.Empty;
             bLogString = false;
 
             // The 100 ms pause gives the device time to reply before the first read.
-            WriteSerialData(serialPort1, "=debug,1\r");
+            WriteSerialData(spSerialPort, "=debug,1\r");
             Sleep(100);
 
             int nTries = 0;
 
             // The read runs before the try count is checked, so there are up to three reads but at
             // most two loop passes; a status other than Success stops the loop at once.
-            while (((status = ReadSerialPortDiag(serialPort1, bLogString)) == ExitCode.Success) && (nTries <= 1))
+            while (((status = ReadSerialPortDiag(spSerialPort, bLogString)) == ExitCode.Success) && (nTries <= 1))
             {
                 nTries = nTries + 1;
                 Sleep(100);
@@ -884,7 +884,7 @@ namespace IMU_SDK_TABBED
             }
             else
             {
-                WriteSerialData(serialPort1, "=debug,0\r");
+                WriteSerialData(spSerialPort, "=debug,0\r");
                 Sleep(100);
             }
             return blnIsValidComms;

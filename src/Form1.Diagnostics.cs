@@ -142,7 +142,7 @@ namespace IMU_SDK_TABBED
                     // The log files are created only when no handle is open. They are closed and
                     // nulled at the end of a successful run, so each successful run starts fresh
                     // files with a new timestamp.
-                    if (zImuDevice.IMUDiagFileHandleName == null)
+                    if (zImuDevice.IMUDiagFileHandle == null)
                     {
                         DateTime t = DateTime.Now;
 
@@ -157,12 +157,12 @@ namespace IMU_SDK_TABBED
                         tbDiagsBITLogFile.Text = MAIN_DORBEDOR_FILE_PATH + "DIAG_BIT_LOG_" + strTempName + "_" + zImuDevice.strUUTSerialNumber + "_" + szTime + ".txt";
                         zImuDevice.IMUDiagBITFileName = tbDiagsBITLogFile.Text;
                         // The WriteLine calls just below rely on this having opened both
-                        // IMUDiagFileHandleName and IMUDiagLogsFileHandleName.
+                        // IMUDiagFileHandle and IMUDiagLogsFileHandle.
                         SetDiagsFileCollectionInit(strOutput);
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(zImuDevice.strUUTSerialNumber);
-                        zImuDevice.IMUDiagLogsFileHandleName.WriteLine("BIT LOG for " + strTempName + " with Serial number " + zImuDevice.strUUTSerialNumber);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(zImuDevice.strUUTSerialNumber);
+                        zImuDevice.IMUDiagLogsFileHandle.WriteLine("BIT LOG for " + strTempName + " with Serial number " + zImuDevice.strUUTSerialNumber);
                     }
-                    zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                    zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                     // Board info boxes are filled once per device. The flag stays set, so later
                     // runs only add the ?ws reply to the log.
                     if (!zImuDevice.blnDeviceInfoPresent)
@@ -211,7 +211,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         temp = strTempEntry.LastIndexOf(",");
                         if (temp >= 0)
                         {
@@ -246,7 +246,7 @@ namespace IMU_SDK_TABBED
                 else if (intConnectionRetrys < MAX_COMMAND_RETRIES)
                 {
                     bDiagGyroCollection = false;
-                    zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                    zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                     // Field 0 is the leading tag. Fields 1–3 are the three supply readings, and
                     // each goes into both the summary boxes and the ICB boxes.
                     string[] words = strTempEntry.Split(charSeparators);
@@ -279,7 +279,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         // Field 1 is always shown. Fields 2–3 and field 4 are optional; when they
                         // are missing, their boxes are hidden. ProcessClearDiagTab does not make
                         // them visible again.
@@ -331,7 +331,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         
                         // The reply holds X, Y, Z readings at indices 1–3 and X, Y, Z offsets at
                         // indices 4–6. The last field ends the line, so it has CR/LF trimmed
@@ -367,7 +367,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         
                         // The nine gyro coefficients start at field index 2 and come three per
                         // axis: 2–4 are X, 5–7 are Y, 8–10 are Z. The reply therefore needs at
@@ -403,7 +403,7 @@ namespace IMU_SDK_TABBED
                         }
                         else
                         {
-                            zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                            zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                             
                             // Same layout as the gyro factory reply: nine values at indices 2–10,
                             // three per axis.
@@ -440,7 +440,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         
                         string[] words = strTempEntry.Split(charSeparators);
 
@@ -467,7 +467,7 @@ namespace IMU_SDK_TABBED
                         }
                         else
                         {
-                            zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                            zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                             
                             string[] words = strTempEntry.Split(charSeparators);
                             tbDiagFilttypeAccel.Text = words[2];
@@ -494,7 +494,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                          
                         string[] words = strTempEntry.Split(charSeparators);
                         tbRotationalFomat.Text = words[1];
@@ -518,7 +518,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         
                         string[] words = strTempEntry.Split(charSeparators);
                         tbRotationalUnits.Text = words[1];
@@ -542,7 +542,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         
                         string[] words = strTempEntry.Split(charSeparators);
                         tbLinearFomat.Text = words[1];
@@ -563,7 +563,7 @@ namespace IMU_SDK_TABBED
                     }
                     else
                     {
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                         
                         string[] words = strTempEntry.Split(charSeparators);
                         tbLinearUnits.Text = words[1];
@@ -588,7 +588,7 @@ namespace IMU_SDK_TABBED
                         Application.DoEvents();
                         iTemp++;
                         strTempEntry = strDiagReadString;
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                     }
                     if (strTempEntry == string.Empty)
                     {
@@ -624,7 +624,7 @@ namespace IMU_SDK_TABBED
                         if (strReadMultiString.Contains("INVALID"))
                         {
                             tbDiagMessages.AppendText("No BIT LOG Entries; BIT LOG Not Supported" + "\r\n");
-                            zImuDevice.IMUDiagLogsFileHandleName.WriteLine("No BIT LOG Entries; BIT LOG Not Supported"+"\r\n");
+                            zImuDevice.IMUDiagLogsFileHandle.WriteLine("No BIT LOG Entries; BIT LOG Not Supported"+"\r\n");
                         }
                         else
                         {
@@ -639,8 +639,8 @@ namespace IMU_SDK_TABBED
                                 // Each chunk goes to both the diag and the BIT log files. Clearing
                                 // strReadMultiString afterwards keeps the same chunk from being
                                 // written twice.
-                                zImuDevice.IMUDiagFileHandleName.WriteLine(strReadMultiString);
-                                zImuDevice.IMUDiagLogsFileHandleName.WriteLine(strReadMultiString);
+                                zImuDevice.IMUDiagFileHandle.WriteLine(strReadMultiString);
+                                zImuDevice.IMUDiagLogsFileHandle.WriteLine(strReadMultiString);
                                 strReadMultiString = "";
                                 
                             } while ((Retval = ReadSerialPortDiag(spSerialPort, bLogString)) == ExitCode.Success && iTemp <= 10);
@@ -687,7 +687,7 @@ namespace IMU_SDK_TABBED
                         Application.DoEvents();
                         strTempEntry = strDiagReadString;
                        
-                           zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry);
+                           zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry);
                     }
                     if (strTempEntry == string.Empty)
                     {
@@ -762,7 +762,7 @@ namespace IMU_SDK_TABBED
                         }
                         string strTempEntry2 = builder.ToString();  
                         
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strTempEntry2);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strTempEntry2);
                         strReadMultiString = "";
                         // iTemp ends at 11 at most, so the bar peaks at 86 here. The self-test
                         // loop below peaks at 85 + 6 = 91, both under the later 95 and 100.
@@ -796,7 +796,7 @@ namespace IMU_SDK_TABBED
                         iTemp++;
                         Application.DoEvents();
                         ProcessDiagGyroString(strReadMultiString);
-                        zImuDevice.IMUDiagFileHandleName.WriteLine(strReadMultiString);
+                        zImuDevice.IMUDiagFileHandle.WriteLine(strReadMultiString);
                         strReadMultiString = "";
                         pbImuDiagsProgress.Value = 85+iTemp;
                     }
@@ -835,15 +835,15 @@ namespace IMU_SDK_TABBED
                         ClearUUTCOMBuffers();
                     }
                     // Nulling the handles makes the next run create new log files.
-                    if (zImuDevice.IMUDiagFileHandleName != null)
+                    if (zImuDevice.IMUDiagFileHandle != null)
                     {
-                        zImuDevice.IMUDiagFileHandleName.Close();
-                        zImuDevice.IMUDiagFileHandleName = null;
+                        zImuDevice.IMUDiagFileHandle.Close();
+                        zImuDevice.IMUDiagFileHandle = null;
                     }
-                    if (zImuDevice.IMUDiagLogsFileHandleName != null)
+                    if (zImuDevice.IMUDiagLogsFileHandle != null)
                     {
-                        zImuDevice.IMUDiagLogsFileHandleName.Close();
-                        zImuDevice.IMUDiagLogsFileHandleName = null;
+                        zImuDevice.IMUDiagLogsFileHandle.Close();
+                        zImuDevice.IMUDiagLogsFileHandle = null;
                     }
 
                 }

@@ -36,7 +36,7 @@ namespace IMU_SDK_TABBED
 
                comPort = AutoDetect.portFound;
                iBaudRate = AutoDetect.baudFound;
-               zImuDevice.strUUTComPort = zAutoDetect.port;
+               zImuDevice.spUUTComPort = zAutoDetect.port;
 
                if ((comPort != null) && (iBaudRate != 0))
                {
@@ -87,7 +87,7 @@ namespace IMU_SDK_TABBED
                pbImuDiagsProgress.Value = 7;
              
                tbDiagMessages.AppendText("Starting Diagnostics Report\r\n");
-               ProcessCollectingDiags(zImuDevice.strUUTComPort);
+               ProcessCollectingDiags(zImuDevice.spUUTComPort);
 
                //If we don't have comm issues proceed with the BIT
                if (intConnectionRetrys < MAX_COMMAND_RETRIES)
@@ -104,13 +104,13 @@ namespace IMU_SDK_TABBED
                  timerHeartBeat.Start();
                  intConnectionWatchdog = 1;
                  eSerialPortReadType = SerialReadTypeEnum.IMU_DIAGS;
-                 zImuDevice.strUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                 zImuDevice.spUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                  zImuDevice.blnIsDataEventHandlerConnected = true;
                  Application.DoEvents();
 
-                 if (zImuDevice.strUUTComPort.IsOpen == false)
+                 if (zImuDevice.spUUTComPort.IsOpen == false)
                  {
-                    zImuDevice.strUUTComPort.Open();
+                    zImuDevice.spUUTComPort.Open();
                     Sleep(500);
                  };
 
@@ -138,10 +138,10 @@ namespace IMU_SDK_TABBED
                  {
                     timerHeartBeat.Stop();
                     timerHeartBeat.Interval = 4000;
-                    if (zImuDevice.strUUTComPort.IsOpen == true)
+                    if (zImuDevice.spUUTComPort.IsOpen == true)
                     {
-                       zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                       zImuDevice.strUUTComPort.DataReceived += null;
+                       zImuDevice.spUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                       zImuDevice.spUUTComPort.DataReceived += null;
                        zImuDevice.blnIsDataEventHandlerConnected = false;
                        // The port is closed on a separate thread so the UI thread does not block
                        // inside SerialPort.Close while a DataReceived callback may be waiting on
@@ -185,9 +185,9 @@ namespace IMU_SDK_TABBED
                   {
                       zImuDevice.blnIsBITFrame = false;
 
-                      if (zImuDevice.strUUTComPort.IsOpen == false)
+                      if (zImuDevice.spUUTComPort.IsOpen == false)
                       {
-                          zImuDevice.strUUTComPort.Open();
+                          zImuDevice.spUUTComPort.Open();
                           Sleep(500);
                       };
 
@@ -198,7 +198,7 @@ namespace IMU_SDK_TABBED
                           timerHeartBeat.Start();
                           intConnectionWatchdog = 1;
 
-                          zImuDevice.strUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                          zImuDevice.spUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                           eSerialPortReadType = SerialReadTypeEnum.IMU_DIAGS;
                           zImuDevice.blnIsDataEventHandlerConnected = true;
 
@@ -226,10 +226,10 @@ namespace IMU_SDK_TABBED
                           {
                               timerHeartBeat.Stop();
                               timerHeartBeat.Interval = 4000;
-                              if (zImuDevice.strUUTComPort.IsOpen == true)
+                              if (zImuDevice.spUUTComPort.IsOpen == true)
                               {
-                                  zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                                  zImuDevice.strUUTComPort.DataReceived += null;
+                                  zImuDevice.spUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                                  zImuDevice.spUUTComPort.DataReceived += null;
                                   zImuDevice.blnIsDataEventHandlerConnected = false;
                                   Thread z2Thread = new Thread(new ThreadStart(this.CloseMainSerialOnExit));
                                   z2Thread.Start();
@@ -266,10 +266,10 @@ namespace IMU_SDK_TABBED
             try
             {
                timerHeartBeat.Stop();
-               if (zImuDevice.strUUTComPort.IsOpen == true)
+               if (zImuDevice.spUUTComPort.IsOpen == true)
                {
-                  zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                  zImuDevice.strUUTComPort.DataReceived += null;
+                  zImuDevice.spUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                  zImuDevice.spUUTComPort.DataReceived += null;
                   Thread z2Thread = new Thread(new ThreadStart(this.CloseMainSerialOnExit));
                   z2Thread.Start();
                   Sleep(3000);
@@ -292,9 +292,9 @@ namespace IMU_SDK_TABBED
                   // again below. Otherwise MonitorSP_DataReceived could be subscribed twice and
                   // every chunk would be handled twice.
                   timerHeartBeat.Stop();
-                  if (zImuDevice.strUUTComPort.IsOpen == true)
+                  if (zImuDevice.spUUTComPort.IsOpen == true)
                   {
-                     zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                     zImuDevice.spUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                      zImuDevice.blnIsDataEventHandlerConnected = false;
                      Thread z2Thread = new Thread(new ThreadStart(this.CloseMainSerialOnExit));
                      z2Thread.Start();
@@ -346,18 +346,18 @@ namespace IMU_SDK_TABBED
                   timerHeartBeat.Start();
                   timerHeartBeat.Interval = 4000;
                   intConnectionWatchdog = 1;
-                  zImuDevice.strUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                  zImuDevice.spUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                   zImuDevice.blnIsDataEventHandlerConnected = true;
 
                   Sleep(1);
 
-                  if (zImuDevice.strUUTComPort.IsOpen == false)
+                  if (zImuDevice.spUUTComPort.IsOpen == false)
                   {
                     // An open failure is only reported in the status box. The handler stays
                     // attached and the buttons stay in streaming state.
                     try
                     {
-                      zImuDevice.strUUTComPort.Open();
+                      zImuDevice.spUUTComPort.Open();
                     }
                     catch (Exception Ex)
                     {
@@ -391,10 +391,10 @@ namespace IMU_SDK_TABBED
 
                // The handler is removed and the buttons come back even when the port never opened
                // or was lost.
-               zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-               zImuDevice.strUUTComPort.DataReceived += null;
+               zImuDevice.spUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+               zImuDevice.spUUTComPort.DataReceived += null;
                zImuDevice.blnIsDataEventHandlerConnected = false;
-               if (zImuDevice.strUUTComPort.IsOpen == true)
+               if (zImuDevice.spUUTComPort.IsOpen == true)
                  {
                    this.Cursor = Cursors.WaitCursor;
                    ClearUUTCOMBuffers();
@@ -403,7 +403,7 @@ namespace IMU_SDK_TABBED
 
                    // Holds the UI thread until the close thread has finished. There is no timeout,
                    // so this waits as long as Close takes.
-                   while (zImuDevice.strUUTComPort.IsOpen == true)
+                   while (zImuDevice.spUUTComPort.IsOpen == true)
                    {
                      Sleep(50);
                     }
@@ -433,7 +433,7 @@ namespace IMU_SDK_TABBED
 
              comPort = AutoDetect.portFound;
              iBaudRate = AutoDetect.baudFound;
-             zImuDevice.strUUTComPort = zAutoDetect.port;
+             zImuDevice.spUUTComPort = zAutoDetect.port;
 
              if ((comPort != null) && (iBaudRate != 0))
              {
@@ -464,9 +464,9 @@ namespace IMU_SDK_TABBED
 
                   timerHeartBeat.Stop();
 
-                  if (zImuDevice.strUUTComPort.IsOpen == true)
+                  if (zImuDevice.spUUTComPort.IsOpen == true)
                   {
-                     zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                     zImuDevice.spUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                      zImuDevice.blnIsDataEventHandlerConnected = false;
                      Thread z2Thread = new Thread(new ThreadStart(this.CloseMainSerialOnExit));
                      z2Thread.Start();
@@ -535,7 +535,7 @@ namespace IMU_SDK_TABBED
                       // Write Metadata page
                       foreach (Byte metadataByte in MetadataList)
                       {
-                          zImuDevice.IMUBinaryiFileHandleName.Write(Convert.ToByte(metadataByte));
+                          zImuDevice.IMUBinaryFileHandle.Write(Convert.ToByte(metadataByte));
                       }
                       // Set to 0 for Metadata header, page then total packets
                       zImuDevice.intTotalFrameCount = 0;
@@ -545,15 +545,15 @@ namespace IMU_SDK_TABBED
                       zImuDevice.bHeaderFound = false;
                   }
 
-                  zImuDevice.strUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                  zImuDevice.spUUTComPort.DataReceived += new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                   zImuDevice.blnIsDataEventHandlerConnected = true;
 
                   Sleep(1);
-                  if (zImuDevice.strUUTComPort.IsOpen == false)
+                  if (zImuDevice.spUUTComPort.IsOpen == false)
                   {
                     try
                     {
-                      zImuDevice.strUUTComPort.Open();
+                      zImuDevice.spUUTComPort.Open();
                       Sleep(500);
                     }
                   catch (Exception Ex)
@@ -745,15 +745,15 @@ namespace IMU_SDK_TABBED
               btnLoggingStart.Enabled = true;
               btnLoggingStart.Visible = true;
             
-              if (zImuDevice.strUUTComPort.IsOpen == true)
+              if (zImuDevice.spUUTComPort.IsOpen == true)
               {
-                 zImuDevice.strUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
-                 zImuDevice.strUUTComPort.DataReceived += null;
+                 zImuDevice.spUUTComPort.DataReceived -= new SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                 zImuDevice.spUUTComPort.DataReceived += null;
                  zImuDevice.blnIsDataEventHandlerConnected = false;
                  Thread z2Thread = new Thread(new ThreadStart(this.CloseMainSerialOnExit));
                  z2Thread.Start();
 
-                 while (zImuDevice.strUUTComPort.IsOpen == true)
+                 while (zImuDevice.spUUTComPort.IsOpen == true)
                  {
                    Sleep(50);
                  }
@@ -764,7 +764,7 @@ namespace IMU_SDK_TABBED
                 {
                     FileInfo zLoggingFileName = new FileInfo(zImuDevice.IMUBinaryFileName);
                     tbLoggingFileSize.Text = GetSizeString(zLoggingFileName.Length);
-                    zImuDevice.IMUBinaryiFileHandleName.Close();
+                    zImuDevice.IMUBinaryFileHandle.Close();
                 }
 
                 timerLoggingElapsedRecord.Stop();
@@ -880,8 +880,8 @@ namespace IMU_SDK_TABBED
             SetDeviceStatsInit();
 
             //Initialize first packet Boolean to start status
-            zImuDevice.iFirstDataPacket = true;
-            zImuDevice.i8ExpectedSeq = 1; // Start CSV @ 1
+            zImuDevice.blnFirstDataPacket = true;
+            zImuDevice.ui8ExpectedSeq = 1; // Start CSV @ 1
 
 
             BinaryReader br = null;

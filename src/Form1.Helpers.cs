@@ -66,10 +66,10 @@ namespace IMU_SDK_TABBED
                 cbLinUnits.SelectedIndex = cbLinUnits.FindStringExact(zImuDevice.zConfigSettings.strLinUnits);
             }
             // Set the communication settings in the Config Tab
-            cbConfigComPort.SelectedIndex = cbConfigComPort.FindStringExact(zImuDevice.strUUTComPort.PortName);
+            cbConfigComPort.SelectedIndex = cbConfigComPort.FindStringExact(zImuDevice.spUUTComPort.PortName);
             // The baud rate is matched as decimal text, so an item must read, for example,
             // "115200".
-            cbConfigBaudRate.SelectedIndex = cbConfigBaudRate.FindStringExact(zImuDevice.strUUTComPort.BaudRate.ToString());
+            cbConfigBaudRate.SelectedIndex = cbConfigBaudRate.FindStringExact(zImuDevice.spUUTComPort.BaudRate.ToString());
         }
         /// <summary>
         /// This routine handles the IMU frame processing
@@ -207,10 +207,10 @@ namespace IMU_SDK_TABBED
         {
             // DiscardInBuffer and DiscardOutBuffer throw InvalidOperationException on a closed
             // port, hence the IsOpen check.
-            if (zImuDevice.strUUTComPort.IsOpen)
+            if (zImuDevice.spUUTComPort.IsOpen)
             {
-                zImuDevice.strUUTComPort.DiscardInBuffer();
-                zImuDevice.strUUTComPort.DiscardOutBuffer();
+                zImuDevice.spUUTComPort.DiscardInBuffer();
+                zImuDevice.spUUTComPort.DiscardOutBuffer();
             }
             // A partial line kept from the discarded input goes with it.
             sb.Length = 0;
@@ -228,13 +228,13 @@ namespace IMU_SDK_TABBED
                 // The heartbeat timer is stopped first so it does not fire while the port is being
                 // wound down.
                 timerHeartBeat.Stop();
-                if (zImuDevice.strUUTComPort.IsOpen)
+                if (zImuDevice.spUUTComPort.IsOpen)
                 {
-                    zImuDevice.strUUTComPort.DiscardInBuffer();
-                    zImuDevice.strUUTComPort.DiscardOutBuffer();
+                    zImuDevice.spUUTComPort.DiscardInBuffer();
+                    zImuDevice.spUUTComPort.DiscardOutBuffer();
                     // The port stays open here. Only the receive handler is detached, after both
                     // buffers are emptied.
-                    zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                    zImuDevice.spUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                     Sleep(100);
                 }
             }
@@ -595,11 +595,11 @@ namespace IMU_SDK_TABBED
         /// <param name="strFrameToWriteString"></param>
         public void WriteSerialPortString(string strFrameToWriteString)
         {
-            if (zImuDevice.strUUTComPort.IsOpen)
+            if (zImuDevice.spUUTComPort.IsOpen)
             {
                 // WriteLine appends SerialPort.NewLine, which is "\n" by default, not the "\r"
                 // used by the BIT commands.
-                zImuDevice.strUUTComPort.WriteLine(strFrameToWriteString);
+                zImuDevice.spUUTComPort.WriteLine(strFrameToWriteString);
             }
         }
         
@@ -632,18 +632,18 @@ namespace IMU_SDK_TABBED
         /// </summary>
         public void ProcessSendBitErrorCheck()
         {
-            if (zImuDevice.strUUTComPort.IsOpen)
+            if (zImuDevice.spUUTComPort.IsOpen)
             {
                 // The unit generation is compared case-sensitively. Any value other than "Gen1" or
                 // "Gen2" sends nothing.
                 if (zImuDevice.zUnitGen == "Gen2")
                 {
                     // Both BIT requests end in a carriage return.
-                    WriteSerialData(zImuDevice.strUUTComPort, "?bit,2\r");
+                    WriteSerialData(zImuDevice.spUUTComPort, "?bit,2\r");
                 }
                 else if (zImuDevice.zUnitGen == "Gen1")
                 {
-                    WriteSerialData(zImuDevice.strUUTComPort, "?bit\r");
+                    WriteSerialData(zImuDevice.spUUTComPort, "?bit\r");
                 }
             }
         }
@@ -658,17 +658,17 @@ namespace IMU_SDK_TABBED
             try
             {
                 timerHeartBeat.Stop();
-                if (zImuDevice.strUUTComPort.IsOpen)
+                if (zImuDevice.spUUTComPort.IsOpen)
                 {
                     // Removing with a new delegate works because delegates compare by target and
                     // method, so this detaches the handler added earlier.
-                    zImuDevice.strUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
+                    zImuDevice.spUUTComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(MonitorSP_DataReceived);
                     Sleep(2000);
                     // This checks that the file exists on disk, not whether the handle is still
                     // open.
                     if (File.Exists(zImuDevice.IMUBinaryFileName))
                     {
-                        zImuDevice.IMUBinaryiFileHandleName.Close();
+                        zImuDevice.IMUBinaryFileHandle.Close();
                     }
                     // CloseMainSerialOnExit runs on a new thread, so this handler returns without
                     // waiting for it. Exceptions raised before this point are swallowed with no

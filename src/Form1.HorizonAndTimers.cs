@@ -29,18 +29,18 @@ namespace IMU_SDK_TABBED
         /// </summary>
         public void SetMainComPortInit(string portName, int baudRate)
         {
-            if (zImuDevice.strUUTComPort.IsOpen)
+            if (zImuDevice.spUUTComPort.IsOpen)
             {
-                zImuDevice.strUUTComPort.Close();
+                zImuDevice.spUUTComPort.Close();
             }
 
-            zImuDevice.strUUTComPort.PortName = portName;
-            zImuDevice.strUUTComPort.BaudRate = baudRate;
-            zImuDevice.strUUTComPort.Parity = Parity.None;
-            zImuDevice.strUUTComPort.DataBits = 8;
-            zImuDevice.strUUTComPort.StopBits = StopBits.One;
-            zImuDevice.strUUTComPort.ReadTimeout = 1000;
-            zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
+            zImuDevice.spUUTComPort.PortName = portName;
+            zImuDevice.spUUTComPort.BaudRate = baudRate;
+            zImuDevice.spUUTComPort.Parity = Parity.None;
+            zImuDevice.spUUTComPort.DataBits = 8;
+            zImuDevice.spUUTComPort.StopBits = StopBits.One;
+            zImuDevice.spUUTComPort.ReadTimeout = 1000;
+            zImuDevice.spUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
             // The frame buffer covers the largest frame bFindImuHeader can choose.
             zImuDevice.uiByteArray = new byte[IMU.RECORD_MAX_SIZE];
         }
@@ -52,7 +52,7 @@ namespace IMU_SDK_TABBED
         {
             try
             {
-                zImuDevice.strUUTComPort.Close();
+                zImuDevice.spUUTComPort.Close();
             }
             catch (Exception exp)
             {
@@ -122,11 +122,11 @@ namespace IMU_SDK_TABBED
             graphics.TranslateTransform(ptRotation.X, ptRotation.Y);
             graphics.RotateTransform((float)RollAngle);
             graphics.TranslateTransform(-ptRotation.X, -ptRotation.Y);
-            graphics.DrawImage(mybitmap1, ptBoule.X, ptBoule.Y + (float)PitchAngle * 4);
+            graphics.DrawImage(bmpHorizon, ptBoule.X, ptBoule.Y + (float)PitchAngle * 4);
             graphics.ResetTransform();
-            graphics.DrawImage(mybitmap3, ptHeading.X - (float)YawAngle * 4, ptHeading.Y);
-            graphics.DrawImage(mybitmap2, 0, 0);
-            graphics.DrawImage(mybitmap4, 0, 0);
+            graphics.DrawImage(bmpHeading, ptHeading.X - (float)YawAngle * 4, ptHeading.Y);
+            graphics.DrawImage(bmpBezel, 0, 0);
+            graphics.DrawImage(bmpWings, 0, 0);
         }
 
         /// <summary>

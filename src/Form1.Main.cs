@@ -50,7 +50,7 @@ namespace IMU_SDK_TABBED
         public float[] rMagnetometerXDataSeries = new float[MagTempSampleSize];
         public float[] rMagnetometerYDataSeries = new float[MagTempSampleSize];
         public float[] rMagnetometerZDataSeries = new float[MagTempSampleSize];
-        public DateTime[] rTempMagDateSeries = new DateTime[MagTempSampleSize];
+        public DateTime[] dtTempMagDateSeries = new DateTime[MagTempSampleSize];
 
 
         public int intImuCrcError
@@ -93,10 +93,10 @@ namespace IMU_SDK_TABBED
 
         string[] ports = SerialPort.GetPortNames();
 
-        Bitmap mybitmap1 = new Bitmap(Properties.Resources.horizon);
-        Bitmap mybitmap2 = new Bitmap(Properties.Resources.bezel);
-        Bitmap mybitmap3 = new Bitmap(Properties.Resources.heading);
-        Bitmap mybitmap4 = new Bitmap(Properties.Resources.wings);
+        Bitmap bmpHorizon = new Bitmap(Properties.Resources.horizon);
+        Bitmap bmpBezel = new Bitmap(Properties.Resources.bezel);
+        Bitmap bmpHeading = new Bitmap(Properties.Resources.heading);
+        Bitmap bmpWings = new Bitmap(Properties.Resources.wings);
 
         public byte ui8StatusValue
         {
@@ -203,16 +203,16 @@ namespace IMU_SDK_TABBED
 
             InitConfigStruct(false);
 
-            mybitmap2.MakeTransparent(Color.Yellow);
-            mybitmap3.MakeTransparent(Color.Black);
-            mybitmap4.MakeTransparent(Color.Yellow);
+            bmpBezel.MakeTransparent(Color.Yellow);
+            bmpHeading.MakeTransparent(Color.Black);
+            bmpWings.MakeTransparent(Color.Yellow);
             pictureBox1.Paint += new PaintEventHandler(this.pictureBox1_Paint);
             pictureBox1.Invalidate();
 
             AutoDetect ad = new AutoDetect();
             comPort = AutoDetect.portFound;
             iBaudRate = AutoDetect.baudFound;
-            zImuDevice.strUUTComPort = ad.port;
+            zImuDevice.spUUTComPort = ad.port;
 
             // The device counts as found only when both a port name and a non-zero baud rate were
             // reported. Otherwise the dashboard shows the connection error.
@@ -327,19 +327,19 @@ namespace IMU_SDK_TABBED
 
         private void cbComPortBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (bInitialized && zImuDevice.strUUTComPort.IsOpen)
+            if (bInitialized && zImuDevice.spUUTComPort.IsOpen)
             {
-                zImuDevice.strUUTComPort.Close();
+                zImuDevice.spUUTComPort.Close();
             }
 
-            zImuDevice.strUUTComPort = new SerialPort();
+            zImuDevice.spUUTComPort = new SerialPort();
             // Every port built here uses 921600 baud, 8 data bits, no parity and one stop bit.
-            zImuDevice.strUUTComPort.BaudRate = 921600;
-            zImuDevice.strUUTComPort.Parity = Parity.None;
-            zImuDevice.strUUTComPort.DataBits = 8;
-            zImuDevice.strUUTComPort.StopBits = StopBits.One;
-            zImuDevice.strUUTComPort.ReadTimeout = 1000;
-            zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
+            zImuDevice.spUUTComPort.BaudRate = 921600;
+            zImuDevice.spUUTComPort.Parity = Parity.None;
+            zImuDevice.spUUTComPort.DataBits = 8;
+            zImuDevice.spUUTComPort.StopBits = StopBits.One;
+            zImuDevice.spUUTComPort.ReadTimeout = 1000;
+            zImuDevice.spUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
             // The frame buffer must be at least as long as the largest frame size the parser can
             // set. 56 covers the default and every size chosen in bFindImuHeader.
             zImuDevice.uiByteArray = new byte[IMU.RECORD_MAX_SIZE];
@@ -393,9 +393,9 @@ namespace IMU_SDK_TABBED
         {
             try
             {
-                if (zImuDevice.strUUTComPort.IsOpen)
+                if (zImuDevice.spUUTComPort.IsOpen)
                 {
-                    zImuDevice.strUUTComPort.Close();
+                    zImuDevice.spUUTComPort.Close();
                 }
             }
             catch
@@ -403,14 +403,14 @@ namespace IMU_SDK_TABBED
             }
 
             if (cbComboBox.Items.Count > 0)
-                zImuDevice.strUUTComPort.PortName = cbComboBox.Items[0].ToString();
+                zImuDevice.spUUTComPort.PortName = cbComboBox.Items[0].ToString();
 
-            zImuDevice.strUUTComPort.BaudRate = 921600;
-            zImuDevice.strUUTComPort.Parity = Parity.None;
-            zImuDevice.strUUTComPort.DataBits = 8;
-            zImuDevice.strUUTComPort.StopBits = StopBits.One;
-            zImuDevice.strUUTComPort.ReadTimeout = 1000;
-            zImuDevice.strUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
+            zImuDevice.spUUTComPort.BaudRate = 921600;
+            zImuDevice.spUUTComPort.Parity = Parity.None;
+            zImuDevice.spUUTComPort.DataBits = 8;
+            zImuDevice.spUUTComPort.StopBits = StopBits.One;
+            zImuDevice.spUUTComPort.ReadTimeout = 1000;
+            zImuDevice.spUUTComPort.ReadBufferSize = int_COM_PORTS_READ_BUFFER;
 
             zImuDevice.uiByteArray = new byte[IMU.RECORD_MAX_SIZE];
         }
@@ -427,7 +427,7 @@ namespace IMU_SDK_TABBED
                 System.IO.BinaryWriter zDataFileAdd = new BinaryWriter(new FileStream(strFilename, FileMode.Create));
 
                 zImuDevice.IMUBinaryFileName = strFilename;
-                zImuDevice.IMUBinaryiFileHandleName = zDataFileAdd;
+                zImuDevice.IMUBinaryFileHandle = zDataFileAdd;
             }
 
             return(true);
@@ -448,7 +448,7 @@ namespace IMU_SDK_TABBED
             // Reports file
             StreamWriter ascFileHandle = new StreamWriter(strFilename, true);
             zImuDevice.IMUAsciiFileName = strFilename;
-            zImuDevice.IMUDiagFileHandleName = ascFileHandle;
+            zImuDevice.IMUDiagFileHandle = ascFileHandle;
 
             // IMUDiagBITFileName must already be set, for example by SetDeviceFileNames, before
             // this runs.
@@ -462,7 +462,7 @@ namespace IMU_SDK_TABBED
             // Logs file
             StreamWriter logsFileHandle = new StreamWriter(strFilename, true);
             zImuDevice.IMUAsciiFileName = strFilename;
-            zImuDevice.IMUDiagLogsFileHandleName = logsFileHandle;
+            zImuDevice.IMUDiagLogsFileHandle = logsFileHandle;
 
             return(blnIsNewFile);
         }
@@ -473,7 +473,7 @@ namespace IMU_SDK_TABBED
         public void MonitorSP_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             System.IO.Ports.SerialPort zPort = (System.IO.Ports.SerialPort)sender;
-            byte[] rBuffer = new byte[1048577];
+            byte[] ui8ReadBuffer = new byte[1048577];
             byte[] zImuFrame = new byte[48];
             int bytecount = 0;
             int intDataByte = 0;
@@ -492,15 +492,15 @@ namespace IMU_SDK_TABBED
                 try
                 {
                     //Save the data in the Buffer.
-                    bytecount = zPort.Read(rBuffer, 0, intBytesInBuffer);
+                    bytecount = zPort.Read(ui8ReadBuffer, 0, intBytesInBuffer);
 
                     for (intDataByte = 0; intDataByte <= (bytecount - 1); intDataByte++)
                     {
                         // Raw bytes are logged before parsing. The binary log therefore holds the
                         // stream as received, including bytes that never form a valid frame.
-                        if (zImuDevice.blnBinaryCollectionEnabled && (zImuDevice.IMUBinaryiFileHandleName != null))
+                        if (zImuDevice.blnBinaryCollectionEnabled && (zImuDevice.IMUBinaryFileHandle != null))
                         {
-                            zImuDevice.IMUBinaryiFileHandleName.Write(rBuffer[intDataByte]);
+                            zImuDevice.IMUBinaryFileHandle.Write(ui8ReadBuffer[intDataByte]);
                         }
 
                         // Once the handler is flagged as disconnected, parsing stops and the
@@ -511,7 +511,7 @@ namespace IMU_SDK_TABBED
                         }
 
                         //handle data byte processing here.
-                        GetBinaryFramedData(rBuffer[intDataByte], ref zImuDevice, ref frameString, ref blnIsFullFrame, ref zImuFrame, this);
+                        GetBinaryFramedData(ui8ReadBuffer[intDataByte], ref zImuDevice, ref frameString, ref blnIsFullFrame, ref zImuFrame, this);
 
                         if (frameString != null)
                         {

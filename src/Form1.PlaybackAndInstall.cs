@@ -349,10 +349,10 @@ namespace IMU_SDK_TABBED
 
             if (valid)
             {
-                // myComport and zImuDevice.strUUTComPort refer to the same port object.
-                SerialPort myComport = zImuDevice.strUUTComPort;
-                if (!zImuDevice.strUUTComPort.IsOpen)
-                    zImuDevice.strUUTComPort.Open();
+                // myComport and zImuDevice.spUUTComPort refer to the same port object.
+                SerialPort myComport = zImuDevice.spUUTComPort;
+                if (!zImuDevice.spUUTComPort.IsOpen)
+                    zImuDevice.spUUTComPort.Open();
 
                 strDiagReadString = String.Empty;
                 intConnectionRetrys = 0;
@@ -422,7 +422,7 @@ namespace IMU_SDK_TABBED
                     tbInstallationMessages.ForeColor = Color.Black;
                     tbInstallationMessages.AppendText("Axes rotation matrix written successfully\r\n");
                     // Only this path closes the port; on lost comms the port stays open.
-                    zImuDevice.strUUTComPort.Close();
+                    zImuDevice.spUUTComPort.Close();
                 }
                 else
                 {

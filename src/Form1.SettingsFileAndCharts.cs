@@ -339,11 +339,11 @@ namespace IMU_SDK_TABBED
 
 
                                 // Close down Port before closing termina/populating messages in older operation
-                                if (zImuDevice.strUUTComPort.IsOpen)
-                                    zImuDevice.strUUTComPort.Close();
+                                if (zImuDevice.spUUTComPort.IsOpen)
+                                    zImuDevice.spUUTComPort.Close();
 
                                 // The port is closed at this point whatever its state was before.
-                                ProcessSetConfigSettings(zImuDevice.strUUTComPort);
+                                ProcessSetConfigSettings(zImuDevice.spUUTComPort);
                             }
                         }
 

@@ -199,7 +199,7 @@ namespace IMU_SDK_TABBED
             public float rMagData1;
             public float rMagData2;               // 3 byte
             public float rMagData3;               // 3 byte
-            public string rFrameCRC;
+            public string strFrameCRC;
         }
 
         public struct zGyroDeviceStruct
@@ -278,10 +278,10 @@ namespace IMU_SDK_TABBED
             public DeviceTypeEnum eDevicetype;                // Type of device being used (1725/1750/1775/1760/1760U)
             public string strDeviceType ;
             public string zUnitGen;
-            public SerialPort strUUTComPort;                   // UUT Serial Port
+            public SerialPort spUUTComPort;                    // UUT Serial Port
             public string strUUTSerialNumber;                  // UUT Serial number
             /// <summary>
-            /// Defaults to false. It stays false until set, even after strUUTComPort is assigned.
+            /// Defaults to false. It stays false until set, even after spUUTComPort is assigned.
             /// </summary>
             public bool blnComPortInitialized;                 // Serial Port is initialized 
             public bool blnComPortvalid;                       // Determine if com port is valid
@@ -301,9 +301,9 @@ namespace IMU_SDK_TABBED
             /// <summary>
             /// Null until a file is opened. Writing before that throws a NullReferenceException.
             /// </summary>
-            public BinaryWriter IMUBinaryiFileHandleName;      // Binary file handle
-            public StreamWriter IMUDiagFileHandleName;         // Diagnostics file handle
-            public StreamWriter IMUDiagLogsFileHandleName;     // Diagnostics logs file handle
+            public BinaryWriter IMUBinaryFileHandle;           // Binary file handle
+            public StreamWriter IMUDiagFileHandle;             // Diagnostics file handle
+            public StreamWriter IMUDiagLogsFileHandle;         // Diagnostics logs file handle
             public bool blnBinaryCollectionEnabled;            // Enable Binary file Collection
             public bool blnAsciiCollectionEnabled;             // Enable ASCII file Collection
             public ImuFindHeaderEnum eTagState;                // Tells what header is found
@@ -326,13 +326,13 @@ namespace IMU_SDK_TABBED
             /// </summary>
             public int intRunNum;                              // Logging number 1-4:  1.2466, 2.2561, 3.2466, 4.2561
             public byte uiByteFormatType;                      // Format type: 0xA=A, 0xB-B, C=0xc
-            public bool iFirstDataPacket;                      // Meaning we are starting a new collection
+            public bool blnFirstDataPacket;                    // Meaning we are starting a new collection
             public bool blnIsBITFrame;                         // Meaning we are starting a BIT Frame
             /// <summary>
             /// Byte arithmetic wraps in the default unchecked context. Incrementing from 255 gives
             /// 0, so a sequence compare must treat 255 followed by 0 as in order.
             /// </summary>
-            public byte i8ExpectedSeq;                         // Expecting next Sequence number
+            public byte ui8ExpectedSeq;                        // Expecting next Sequence number
             public string strBITErrorString;                   // String for BIT results
             public byte ui8Status;                             // Hold Status for first packet to be returned
             public zConfigSettingsStruct zConfigSettings;      // Reading status registers

@@ -205,7 +205,7 @@ namespace IMU_SDK_TABBED
                         // rate comes from iBaudRate, not from the reply.
                         zImuDevice.zConfigSettings.strBaudRate = iBaudRate.ToString();
                         cbConfigBaudRate.SelectedIndex = cbConfigBaudRate.FindStringExact(zImuDevice.zConfigSettings.strBaudRate);
-                        cbConfigComPort.SelectedIndex = cbConfigComPort.FindStringExact(zImuDevice.strUUTComPort.PortName);
+                        cbConfigComPort.SelectedIndex = cbConfigComPort.FindStringExact(zImuDevice.spUUTComPort.PortName);
                        
 
                     }

@@ -77,7 +77,7 @@ namespace IMU_SDK_TABBED
                 return;
             }
             // Only the first data frame may start the sequence anywhere.
-            zImuDevice.iFirstDataPacket = false;
+            zImuDevice.blnFirstDataPacket = false;
         }
 
         private void ProcessMetadataPage(StreamWriter writeCsvFile, byte[] baPage)

@@ -38,7 +38,7 @@ namespace IMU_SDK_TABBED
             CRC objectCRC = new CRC();
             byte[] baCRCData = new byte[32];
             string csString;
-            bool iReturn = true;
+            bool blnReturn = true;
 
             try
             {
@@ -127,8 +127,8 @@ namespace IMU_SDK_TABBED
             // before the CRC field at offset 64.
             baCRCData = HexHelper.FromHex(strImuFrameString.Substring(0, 64));
             ui32CRC = objectCRC.ComputeChecksum(baCRCData);
-            iReturn = blnCheckCRC(ImuDataStructure.ui32CRC, ui32CRC, writeErrorFile);
-            if(false == iReturn)
+            blnReturn = blnCheckCRC(ImuDataStructure.ui32CRC, ui32CRC, writeErrorFile);
+            if(false == blnReturn)
             {
                 zImuDevice.zDeviceStats.intUUTCrcErrors++;
                 Form1Object.SetText(Form1Object.tbDCCrcFailures, zImuDevice.zDeviceStats.intUUTCrcErrors.ToString());
@@ -137,20 +137,20 @@ namespace IMU_SDK_TABBED
 
             // On the first data packet the sequence check is told to accept any value and only set
             // the starting point.
-            if (zImuDevice.iFirstDataPacket)
+            if (zImuDevice.blnFirstDataPacket)
             {
                 // First time packet, pass 'TRUE' so that even if non-zero sequence
                 // number it initializes expect sequence to be received
-                iReturn = blnCheckSeqErr(ImuDataStructure.ui8Seq, zImuDevice.i8ExpectedSeq, true, writeErrorFile);
+                blnReturn = blnCheckSeqErr(ImuDataStructure.ui8Seq, zImuDevice.ui8ExpectedSeq, true, writeErrorFile);
             }
             else
             {
-                iReturn = blnCheckSeqErr(ImuDataStructure.ui8Seq, zImuDevice.i8ExpectedSeq, false, writeErrorFile);
+                blnReturn = blnCheckSeqErr(ImuDataStructure.ui8Seq, zImuDevice.ui8ExpectedSeq, false, writeErrorFile);
             }
             // The next expected sequence follows the received number, not the old expectation, so
             // one gap counts as one error rather than failing every later frame.
-            zImuDevice.i8ExpectedSeq = iIncrementClkIdx(ImuDataStructure.ui8Seq, MAX_SEQ_NUMBER);
-            if (false == iReturn)
+            zImuDevice.ui8ExpectedSeq = iIncrementClkIdx(ImuDataStructure.ui8Seq, MAX_SEQ_NUMBER);
+            if (false == blnReturn)
             {
                 zImuDevice.zDeviceStats.intUUTSeqNumberErrors++;
                 Form1Object.SetText(Form1Object.tbDCSeqErrors, zImuDevice.zDeviceStats.intUUTSeqNumberErrors.ToString());

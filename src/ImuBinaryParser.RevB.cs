@@ -108,19 +108,19 @@ namespace IMU_SDK_TABBED
                 }
 
                 //Check for sequence errors                                   
-                if (zImuDevice.iFirstDataPacket)
+                if (zImuDevice.blnFirstDataPacket)
                 {
-                    blnResult = blnCheckSeqErr(sRecordB.ui8Seq, zImuDevice.i8ExpectedSeq, true, writeErrorFile);
+                    blnResult = blnCheckSeqErr(sRecordB.ui8Seq, zImuDevice.ui8ExpectedSeq, true, writeErrorFile);
                 }
                 else
                 {
-                    blnResult = blnCheckSeqErr(sRecordB.ui8Seq, zImuDevice.i8ExpectedSeq, false, writeErrorFile);
+                    blnResult = blnCheckSeqErr(sRecordB.ui8Seq, zImuDevice.ui8ExpectedSeq, false, writeErrorFile);
                 }
 
                 // The next expected sequence number follows the received one, not the old expected
                 // one, so one gap counts as a single error rather than repeating on every later
                 // frame.
-                zImuDevice.i8ExpectedSeq = iIncrementClkIdx(sRecordB.ui8Seq, MAX_SEQ_NUMBER);
+                zImuDevice.ui8ExpectedSeq = iIncrementClkIdx(sRecordB.ui8Seq, MAX_SEQ_NUMBER);
 
                 if (blnResult == false)
                 {

@@ -135,19 +135,19 @@ namespace IMU_SDK_TABBED
 
                 // The flag is passed on so the first packet can be treated specially by the
                 // sequence check.
-                if (zImuDevice.iFirstDataPacket)
+                if (zImuDevice.blnFirstDataPacket)
                 {
-                    blnStatus = blnCheckSeqErr(zRecordCStruct.ui8Seq, zImuDevice.i8ExpectedSeq, true, writeErrorFile);
+                    blnStatus = blnCheckSeqErr(zRecordCStruct.ui8Seq, zImuDevice.ui8ExpectedSeq, true, writeErrorFile);
 
                 }
                 else
                 {
-                    blnStatus = blnCheckSeqErr(zRecordCStruct.ui8Seq, zImuDevice.i8ExpectedSeq, false, writeErrorFile); 
+                    blnStatus = blnCheckSeqErr(zRecordCStruct.ui8Seq, zImuDevice.ui8ExpectedSeq, false, writeErrorFile); 
                 }
 
                 // The next expected value is derived from the received sequence, not the expected
                 // one, so a single gap is counted once rather than on every following frame.
-                zImuDevice.i8ExpectedSeq = iIncrementClkIdx(zRecordCStruct.ui8Seq, MAX_SEQ_NUMBER);
+                zImuDevice.ui8ExpectedSeq = iIncrementClkIdx(zRecordCStruct.ui8Seq, MAX_SEQ_NUMBER);
                 if (false == blnStatus)
                 {
                     zImuDevice.zDeviceStats.intUUTSeqNumberErrors++;

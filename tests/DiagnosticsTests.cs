@@ -33,7 +33,7 @@ namespace IMU_SDK_TABBED.Tests
             Assert.NotEmpty(Directory.GetFiles(unit.Form.MAIN_DORBEDOR_FILE_PATH.Replace('\\', '/'), "DIAGS_*"));
 
             // With the port gone, the report says so and gives the tab back.
-            System.IO.Ports.SerialPort port = Form1.zImuDevice.strUUTComPort;
+            System.IO.Ports.SerialPort port = Form1.zImuDevice.spUUTComPort;
             string name = port.PortName;
             port.Close();
             port.PortName = "/dev/ttyUSB7";

@@ -21,7 +21,7 @@ namespace IMU_SDK_TABBED.Tests
         private static string[] Convert(Form1 form, byte[] log, out string errors)
         {
             string csv = Path.GetTempFileName(), error = Path.GetTempFileName();
-            Form1.zSerialDeviceStruct device = new Form1.zSerialDeviceStruct { uiByteArray = new byte[56], iFirstDataPacket = true };
+            Form1.zSerialDeviceStruct device = new Form1.zSerialDeviceStruct { uiByteArray = new byte[56], blnFirstDataPacket = true };
             using (BinaryReader reader = new BinaryReader(new MemoryStream(log)))
             using (StreamWriter csvWriter = new StreamWriter(csv))
             using (StreamWriter errorWriter = new StreamWriter(error))
@@ -89,8 +89,8 @@ namespace IMU_SDK_TABBED.Tests
             // Recording again to an existing name leaves none of the old bytes behind.
             File.WriteAllBytes(copy, new byte[4096]);
             unit.Form.SetFileCollectionInit(copy, true);
-            Form1.zImuDevice.IMUBinaryiFileHandleName.Write((byte)1);
-            Form1.zImuDevice.IMUBinaryiFileHandleName.Close();
+            Form1.zImuDevice.IMUBinaryFileHandle.Write((byte)1);
+            Form1.zImuDevice.IMUBinaryFileHandle.Close();
             Assert.Equal(1, new FileInfo(copy).Length);
         }
 
@@ -118,7 +118,7 @@ namespace IMU_SDK_TABBED.Tests
             Assert.EndsWith("Stopping Live Data Stream\r\n", unit.Get<TextBox>("tbLoggingMessages").Text);
 
             // A stream whose port never opened still stops.
-            System.IO.Ports.SerialPort port = Form1.zImuDevice.strUUTComPort;
+            System.IO.Ports.SerialPort port = Form1.zImuDevice.spUUTComPort;
             string name = port.PortName;
             port.PortName = "/dev/ttyUSB7";
             unit.Call("btnLoggingLiveStreamStart_Click");

@@ -112,7 +112,7 @@ namespace IMU_SDK_TABBED.Tests
 
             // A unit that stops answering ends the test after 30 s of silence.
             Process silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.symlink(os.ttyname(s),'/dev/ttyUSB7'); time.sleep(60)\"") { UseShellExecute = false });
-            SerialPort port = Form1.zImuDevice.strUUTComPort;
+            SerialPort port = Form1.zImuDevice.spUUTComPort;
             string name = port.PortName;
             try
             {
