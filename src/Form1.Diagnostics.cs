@@ -877,52 +877,52 @@ namespace IMU_SDK_TABBED
         private void ProcessClearDiagTab()
         {
 
-            foreach (Control chatTabs in gbDiagSensors.Controls)
+            foreach (Control ctrl in gbDiagSensors.Controls)
             {
-                var chatTabsTextBox = chatTabs as TextBox;
-                if (chatTabsTextBox != null)
+                var tbox = ctrl as TextBox;
+                if (tbox != null)
                 {
-                    chatTabsTextBox.BackColor = Color.White;
-                    chatTabsTextBox.Text = "";
+                    tbox.BackColor = Color.White;
+                    tbox.Text = "";
                 }
             }
 
 
 
-            foreach (Control chatTabs in gbDiagsUnits.Controls)
+            foreach (Control ctrl in gbDiagsUnits.Controls)
             {
-                var chatTabsTextBox = chatTabs as TextBox;
-                if (chatTabsTextBox != null)
+                var tbox = ctrl as TextBox;
+                if (tbox != null)
                 {
-                    chatTabsTextBox.BackColor = Color.White;
-                    chatTabsTextBox.Text = "";
+                    tbox.BackColor = Color.White;
+                    tbox.Text = "";
                 }
             }
-            foreach (Control chatTabs in gpDiagMfgAccel.Controls)
+            foreach (Control ctrl in gpDiagMfgAccel.Controls)
             {
-                var chatTabsTextBox = chatTabs as TextBox;
-                if (chatTabsTextBox != null)
+                var tbox = ctrl as TextBox;
+                if (tbox != null)
                 {
-                    chatTabsTextBox.BackColor = Color.White;
-                    chatTabsTextBox.Text = "";
+                    tbox.BackColor = Color.White;
+                    tbox.Text = "";
                 }
             }
-            foreach (Control chatTabs in gpDiagMfgGyro.Controls)
+            foreach (Control ctrl in gpDiagMfgGyro.Controls)
             {
-                var chatTabsTextBox = chatTabs as TextBox;
-                if (chatTabsTextBox != null)
+                var tbox = ctrl as TextBox;
+                if (tbox != null)
                 {
-                    chatTabsTextBox.BackColor = Color.White;
-                    chatTabsTextBox.Text = "";
+                    tbox.BackColor = Color.White;
+                    tbox.Text = "";
                 }
             }
-            foreach (Control chatTabs in gbDiagsUnits.Controls)
+            foreach (Control ctrl in gbDiagsUnits.Controls)
             {
-                var chatTabsTextBox = chatTabs as TextBox;
-                if (chatTabsTextBox != null)
+                var tbox = ctrl as TextBox;
+                if (tbox != null)
                 {
-                    chatTabsTextBox.BackColor = Color.White;
-                    chatTabsTextBox.Text = "";
+                    tbox.BackColor = Color.White;
+                    tbox.Text = "";
                 }
             }
         }
@@ -934,45 +934,45 @@ namespace IMU_SDK_TABBED
         {
             // Here every control's back colour is reset, not just TextBoxes, so residual red or
             // green from the previous device is removed.
-            foreach (Control chatTabs in gbSettingsUnits.Controls)
+            foreach (Control ctrl in gbSettingsUnits.Controls)
             {
-                chatTabs.BackColor = Color.White;
+                ctrl.BackColor = Color.White;
             }
-            foreach (Control chatTabs in gbSettingsSampling.Controls)
+            foreach (Control ctrl in gbSettingsSampling.Controls)
             {
-                chatTabs.BackColor = Color.White;
+                ctrl.BackColor = Color.White;
             }
             panelSettingUnitsComm.BackColor = Color.WhiteSmoke;
             panelSettingSamplingFilters.BackColor = Color.WhiteSmoke;
             panelSettingCommunications.BackColor = Color.WhiteSmoke;
             panelSettingDigFilters.BackColor = Color.WhiteSmoke;
             
-            foreach (Control chatTabs in gbGyroFilterCoeffs.Controls)
+            foreach (Control ctrl in gbGyroFilterCoeffs.Controls)
             {
-                var chatTabsTextBox = chatTabs as TextBox;
-                if (chatTabsTextBox != null)
+                var tbox = ctrl as TextBox;
+                if (tbox != null)
                 {
-                    chatTabsTextBox.BackColor = Color.White;
+                    tbox.BackColor = Color.White;
                 }
             }
             // The accel coefficient panel is reset only for devices that have an accelerometer.
             if(!IsDspOrIrsDevice())
             {
-                foreach (Control chatTabs in panelSettingAccelFiltCoef.Controls)
+                foreach (Control ctrl in panelSettingAccelFiltCoef.Controls)
                 {
-                    var chatTabsTextBox = chatTabs as TextBox;
-                    if (chatTabsTextBox != null)
+                    var tbox = ctrl as TextBox;
+                    if (tbox != null)
                     {
-                        chatTabsTextBox.BackColor = Color.White;
+                        tbox.BackColor = Color.White;
                     }
                 }
             }
-            foreach (Control chatTabs in gbAxes.Controls)
+            foreach (Control ctrl in gbAxes.Controls)
             {
-                var chatTabsTextBox = chatTabs as TextBox;
-                if (chatTabsTextBox != null)
+                var tbox = ctrl as TextBox;
+                if (tbox != null)
                 {
-                    chatTabsTextBox.BackColor = Color.White;
+                    tbox.BackColor = Color.White;
                 }
             }
             // Contains("Custom") is already true for "Semi-Custom", so both kinds show the pointer
