@@ -512,7 +512,7 @@ namespace IMU_SDK_TABBED
 					}
 				}
 				
-				bool bFiltTypeChecky = false;
+				bool bFiltTypeSemiCustom = false;
 				bool bFiltTypeCustom = false;
 			    bool bGyroFiltEnable = true;
 			    bool bAccelFiltEnable = true;
@@ -588,7 +588,7 @@ namespace IMU_SDK_TABBED
                                         // else is treated as semi-custom.
                                         if (!strFullVersionLine.Contains("FILTTYPE,G,CHEBY,8,0.0100," + myChebyFreqStopval))
                                         {
-                                            bFiltTypeChecky = true;
+                                            bFiltTypeSemiCustom = true;
                                         }
                                     }
                                 }
@@ -612,7 +612,7 @@ namespace IMU_SDK_TABBED
 
 								        if ( !strFullVersionLine.Contains( "FILTTYPE,G,BUTTER,8," + myButterCutFreqVal ) )
 								        {
-								        	bFiltTypeChecky = true;
+								        	bFiltTypeSemiCustom = true;
 								        }
 								    }
 							    }
@@ -713,7 +713,7 @@ namespace IMU_SDK_TABBED
 
                                             if (!strFullVersionLine.Contains("FILTTYPE,A,CHEBY,8,0.0100," + myChebyFreqStopval))
                                             {
-                                                bFiltTypeChecky = true;
+                                                bFiltTypeSemiCustom = true;
                                             }
                                         }
                                     }
@@ -737,7 +737,7 @@ namespace IMU_SDK_TABBED
 
                                             if (!strFullVersionLine.Contains("FILTTYPE,A,BUTTER,8," + myButterCutFreqVal))
                                             {
-                                                bFiltTypeChecky = true;
+                                                bFiltTypeSemiCustom = true;
                                             }
                                         }
                                     }
@@ -784,7 +784,7 @@ namespace IMU_SDK_TABBED
 						cbFilterOrderChebyAccel.SelectedIndex = 0;
 						cbFilterOrderChebyGyro.SelectedIndex = 0;
 					}
-					else if ( bFiltTypeChecky )
+					else if ( bFiltTypeSemiCustom )
 					{
 						cbCfgFilttypeSelect.Text = "Semi-Custom";
 					}

@@ -290,7 +290,7 @@ namespace IMU_SDK_TABBED
             this.tbB31 = new System.Windows.Forms.TextBox();
             this.tbB32 = new System.Windows.Forms.TextBox();
             this.tabPageInstallation = new System.Windows.Forms.TabPage();
-            this.panleInstallRotMatrix = new System.Windows.Forms.Panel();
+            this.panelInstallRotMatrix = new System.Windows.Forms.Panel();
             this.lblInstallSensorAxis_X_1 = new System.Windows.Forms.Label();
             this.tbInstallSensorAxis_X_1 = new System.Windows.Forms.TextBox();
             this.lblInstallSensorAxis_X_2 = new System.Windows.Forms.Label();
@@ -641,7 +641,7 @@ namespace IMU_SDK_TABBED
             this.gbGyroFilterCoeffs.SuspendLayout();
             this.panelSettingAccelFiltCoef.SuspendLayout();
             this.tabPageInstallation.SuspendLayout();
-            this.panleInstallRotMatrix.SuspendLayout();
+            this.panelInstallRotMatrix.SuspendLayout();
             this.gbInstallPageControls.SuspendLayout();
             this.gbInstallMessages.SuspendLayout();
             this.tbSensors.SuspendLayout();
@@ -2881,7 +2881,7 @@ namespace IMU_SDK_TABBED
             // 
             // tabPageInstallation
             // 
-            this.tabPageInstallation.Controls.Add(this.panleInstallRotMatrix);
+            this.tabPageInstallation.Controls.Add(this.panelInstallRotMatrix);
             this.tabPageInstallation.Controls.Add(this.gbInstallPageControls);
             this.tabPageInstallation.Controls.Add(this.tbInstallDeviceInfo);
             this.tabPageInstallation.Controls.Add(this.gbInstallMessages);
@@ -2889,30 +2889,30 @@ namespace IMU_SDK_TABBED
             this.tabPageInstallation.Text = "Installation";
             this.tabPageInstallation.UseVisualStyleBackColor = true;
             // 
-            // panleInstallRotMatrix
+            // panelInstallRotMatrix
             // 
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_X_1);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_X_1);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_X_2);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_X_2);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_X_3);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_X_3);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Y_1);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Y_1);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Y_2);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Y_2);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Y_3);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Y_3);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_z_1);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Z_1);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Z_2);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Z_2);
-            this.panleInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Z_3);
-            this.panleInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Z_3);
-            this.panleInstallRotMatrix.Location = new System.Drawing.Point(8, 8);
-            this.panleInstallRotMatrix.Name = "panleInstallRotMatrix";
-            this.panleInstallRotMatrix.Size = new System.Drawing.Size(344, 92);
-            this.panleInstallRotMatrix.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_X_1);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_X_1);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_X_2);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_X_2);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_X_3);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_X_3);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Y_1);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Y_1);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Y_2);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Y_2);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Y_3);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Y_3);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_z_1);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Z_1);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Z_2);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Z_2);
+            this.panelInstallRotMatrix.Controls.Add(this.lblInstallSensorAxis_Z_3);
+            this.panelInstallRotMatrix.Controls.Add(this.tbInstallSensorAxis_Z_3);
+            this.panelInstallRotMatrix.Location = new System.Drawing.Point(8, 8);
+            this.panelInstallRotMatrix.Name = "panelInstallRotMatrix";
+            this.panelInstallRotMatrix.Size = new System.Drawing.Size(344, 92);
+            this.panelInstallRotMatrix.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // lblInstallSensorAxis_X_1
             // 
@@ -5567,8 +5567,8 @@ namespace IMU_SDK_TABBED
             this.gbInstallMessages.PerformLayout();
             this.gbInstallPageControls.ResumeLayout(false);
             this.gbInstallPageControls.PerformLayout();
-            this.panleInstallRotMatrix.ResumeLayout(false);
-            this.panleInstallRotMatrix.PerformLayout();
+            this.panelInstallRotMatrix.ResumeLayout(false);
+            this.panelInstallRotMatrix.PerformLayout();
             this.tabPageInstallation.ResumeLayout(false);
             this.tabPageInstallation.PerformLayout();
             this.panelSettingAccelFiltCoef.ResumeLayout(false);

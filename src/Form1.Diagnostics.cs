@@ -343,8 +343,7 @@ namespace IMU_SDK_TABBED
                         tbDiagMagZ.Text = words[3];
                         tbDiagMagOffsetX.Text = words[4];
                         tbDiagMagOffsetY.Text = words[5];
-                        string tempachar1 = words[6].TrimEnd(new char[] { '\r' , '\n'});
-                        tbDiagMagOffsetZ.Text = tempachar1;
+                        tbDiagMagOffsetZ.Text = words[6].TrimEnd(new char[] { '\r' , '\n'});
                     }
                 }
                 /*******************************

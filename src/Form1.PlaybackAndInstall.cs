@@ -322,13 +322,13 @@ namespace IMU_SDK_TABBED
         //******** INSTALL *************************
         private void btnInstallDortanex_Click(object sender, EventArgs e)
         {
-            // Every TextBox in panleInstallRotMatrix must parse as a double before anything is
+            // Every TextBox in panelInstallRotMatrix must parse as a double before anything is
             // sent; fields that fail turn yellow.
             bool valid = true;
 
             // Make sure all forms are filled out correctly
             double num;
-            foreach (Control tb2 in panleInstallRotMatrix.Controls)
+            foreach (Control tb2 in panelInstallRotMatrix.Controls)
             {
                 if (tb2 is TextBox)
                 {

@@ -125,7 +125,6 @@ namespace IMU_SDK_TABBED
             IMU_HORIZON,            // Not used at this time 2176ir1
             IMU_LOGGING,            // Reading IMU logging 2466ir1, 2561ir1
             IMU_DIAGS,               // Reading IMU Diagnostics
-            PAGED_WRITEABLE_ONLY = IMU_SENSORS
         }
 
         /// <summary>

@@ -984,7 +984,7 @@ namespace IMU_SDK_TABBED
         private PictureBox pbInstallPlane;
         private Label lblInstallEqualSensor;
         private Label lblInstallEqualUser;
-        private Panel panleInstallRotMatrix;
+        private Panel panelInstallRotMatrix;
         public PictureBox pbDiagsGCBComms;
         
         private Label label50;

@@ -325,7 +325,7 @@ namespace IMU_SDK_TABBED
         /// at 32..35. All multi-byte fields are big-endian. The buffer must hold at least 36 bytes,
         /// or the reads throw and the catch only logs to the console.
         /// </summary>
-        public void ProcesImuRevAFrame(string strImuFrameString, byte uiByteFormatType, Form1 form1Object , Form1.SerialReadTypeEnum SerailReadType , byte[] zFullFrameByteBuffer)
+        public void ProcesImuRevAFrame(string strImuFrameString, byte uiByteFormatType, Form1 form1Object , Form1.SerialReadTypeEnum SerialReadType , byte[] zFullFrameByteBuffer)
         {
             // full record
             ztagRecAFrameStruct zaImuFrame = new ztagRecAFrameStruct();
@@ -339,7 +339,7 @@ namespace IMU_SDK_TABBED
             try
             {
 
-                if (SerailReadType == Form1.SerialReadTypeEnum.PAGED_WRITEABLE_ONLY)
+                if (SerialReadType == Form1.SerialReadTypeEnum.IMU_SENSORS)
                 {
                     //rot_x
                     zaImuFrame.rGyroX = form1Object.ReadSingleBigEndian(zFullFrameByteBuffer, 4);
@@ -425,7 +425,7 @@ namespace IMU_SDK_TABBED
                     form1Object.shiftData(form1Object.rGyroDataSeriesY, zaImuFrame.rGyroY);
                     form1Object.shiftData(form1Object.rGyroDataSeriesZ, zaImuFrame.rGyroZ);
                 }
-                else if (SerailReadType == Form1.SerialReadTypeEnum.IMU_HORIZON)
+                else if (SerialReadType == Form1.SerialReadTypeEnum.IMU_HORIZON)
                 {
                     //parse only necessary data for the swing tab so that it is a lot faster
 
@@ -454,7 +454,7 @@ namespace IMU_SDK_TABBED
                                                     zaImuFrame.rGyroX, zaImuFrame.rGyroY, zaImuFrame.rGyroZ, zaImuFrame.ui8Status);
                     
                 }
-                else if (SerailReadType == Form1.SerialReadTypeEnum.IMU_LOGGING)
+                else if (SerialReadType == Form1.SerialReadTypeEnum.IMU_LOGGING)
                 {
                     // Logging view at rates above 100. The counter increments first and is
                     // compared with 10, so one frame in 10 is decoded; the others are not parsed
@@ -699,7 +699,7 @@ namespace IMU_SDK_TABBED
 		/// 28..31 (not read here), which moves status to byte 32, seq to 33, temperature to 34..35
 		/// and CRC to 36..39.
 		/// </summary>
-		public void ProcesImuRevBFrame ( string strImuFrameString, byte uiByteFormatType , Form1 form1Object , Form1.SerialReadTypeEnum SerailReadType , byte[] zFullFrameByteBuffer )
+		public void ProcesImuRevBFrame ( string strImuFrameString, byte uiByteFormatType , Form1 form1Object , Form1.SerialReadTypeEnum SerialReadType , byte[] zFullFrameByteBuffer )
 		{
 				// full record
 				ztagRecBFrameStruct zaImuFrame = new ztagRecBFrameStruct();
@@ -709,7 +709,7 @@ namespace IMU_SDK_TABBED
 
             try
             {
-                if (SerailReadType == Form1.SerialReadTypeEnum.PAGED_WRITEABLE_ONLY)
+                if (SerialReadType == Form1.SerialReadTypeEnum.IMU_SENSORS)
                 {
                     //rot_x
                     zaImuFrame.rGyroX = form1Object.ReadSingleBigEndian(zFullFrameByteBuffer, 4);
@@ -788,7 +788,7 @@ namespace IMU_SDK_TABBED
                     form1Object.shiftData(form1Object.rTemperatureDataSeries, fTemperature);
 
                 }
-                else if (SerailReadType == Form1.SerialReadTypeEnum.IMU_HORIZON)
+                else if (SerialReadType == Form1.SerialReadTypeEnum.IMU_HORIZON)
                 {
                     //parse only necessary data for the swing tab so that it is a lot faster
 
@@ -818,7 +818,7 @@ namespace IMU_SDK_TABBED
                                                     zaImuFrame.rGyroX, zaImuFrame.rGyroY, zaImuFrame.rGyroZ, zaImuFrame.ui8Status);
 
                 }
-                else if (SerailReadType == Form1.SerialReadTypeEnum.IMU_LOGGING)
+                else if (SerialReadType == Form1.SerialReadTypeEnum.IMU_LOGGING)
                 {
 
                     if (i16DataRate > 100)
@@ -996,7 +996,7 @@ namespace IMU_SDK_TABBED
         /// multiplexed temperature/mag float at 28..31, status 32, seq 33, CRC 34..37. There is no
         /// separate temperature field; see the seq % 4 switch.
         /// </summary>
-        public void ProcesImuRevCFrame (string strImuFrameString, byte uiByteFormatType , Form1 form1Object , Form1.SerialReadTypeEnum SerailReadType , byte[] zFullFrameByteBuffer )
+        public void ProcesImuRevCFrame (string strImuFrameString, byte uiByteFormatType , Form1 form1Object , Form1.SerialReadTypeEnum SerialReadType , byte[] zFullFrameByteBuffer )
 		{
 			// full record
 			ztagRecCFrameStruct zaImuFrame = new ztagRecCFrameStruct();
@@ -1006,7 +1006,7 @@ namespace IMU_SDK_TABBED
             
             try
             {
-                if (SerailReadType == Form1.SerialReadTypeEnum.PAGED_WRITEABLE_ONLY)
+                if (SerialReadType == Form1.SerialReadTypeEnum.IMU_SENSORS)
                 {
 
                     //rot_x
@@ -1142,7 +1142,7 @@ namespace IMU_SDK_TABBED
                     form1Object.shiftData(form1Object.rGyroDataSeriesZ, zaImuFrame.rGyroZ);
                             
                 }
-                else if (SerailReadType == Form1.SerialReadTypeEnum.IMU_HORIZON)
+                else if (SerialReadType == Form1.SerialReadTypeEnum.IMU_HORIZON)
                 {
                     //parse only necessary data for the swing tab in order for the swing tab to operate
                     //in realtime with minimum overhead
@@ -1176,7 +1176,7 @@ namespace IMU_SDK_TABBED
                                                     zaImuFrame.rGyroX, zaImuFrame.rGyroY, zaImuFrame.rGyroZ, zaImuFrame.ui8Status);
 
                 }
-                else if (SerailReadType == Form1.SerialReadTypeEnum.IMU_LOGGING)
+                else if (SerialReadType == Form1.SerialReadTypeEnum.IMU_LOGGING)
                 {
                     if (i16DataRate > 100)
                     {

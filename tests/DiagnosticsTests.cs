@@ -71,7 +71,7 @@ namespace IMU_SDK_TABBED.Tests
         public void InstallationMatrixRefusesTextAndWritesNumbers()
         {
             TextBox x2 = unit.Get<TextBox>("tbInstallSensorAxis_X_2");
-            foreach (TextBox box in unit.Get<Panel>("panleInstallRotMatrix").Controls.OfType<TextBox>())
+            foreach (TextBox box in unit.Get<Panel>("panelInstallRotMatrix").Controls.OfType<TextBox>())
             {
                 box.Text = box.Name.EndsWith("X_1") || box.Name.EndsWith("Y_2") || box.Name.EndsWith("Z_3") ? "1" : "0";
             }
