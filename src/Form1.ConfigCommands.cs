@@ -854,8 +854,6 @@ namespace IMU_SDK_TABBED
                                     // combo box shows.
                                     zImuDevice.zConfigSettings.strLinFmt = "ACCEL";
                                     zImuDevice.zConfigSettings.strLinUnits = "g";
-                                    zImuDevice.zConfigSettings.strLinUnits = "g";
-                                    zImuDevice.zConfigSettings.strLinUnits = "g";
 
                                     tbAccelXUnits.Text = zImuDevice.zConfigSettings.strLinUnits;
                                     tbAccelYUnits.Text = zImuDevice.zConfigSettings.strLinUnits;
@@ -904,8 +902,6 @@ namespace IMU_SDK_TABBED
                                 // labels stay "g" even after a unit change is written.
                                 if (zImuDevice.zConfigSettings.strLinFmt.Contains("ACCEL"))
                                 {
-                                    zImuDevice.zConfigSettings.strLinUnits = "g";
-                                    zImuDevice.zConfigSettings.strLinUnits = "g";
                                     zImuDevice.zConfigSettings.strLinUnits = "g";
 
                                     tbAccelXUnits.Text = zImuDevice.zConfigSettings.strLinUnits;

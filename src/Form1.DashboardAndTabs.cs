@@ -15,12 +15,6 @@ namespace IMU_SDK_TABBED
 {
     public partial class Form1 : Form
     {
-        #region ENUM'S
-
-
-        #endregion
-
-
         private void btnMainSerialConnect_Click_1(object sender, EventArgs e)
         {
             // Auto-detection runs only while no port or baud rate is remembered, so later clicks
@@ -869,7 +863,6 @@ namespace IMU_SDK_TABBED
                 if (strDiagReadString.Contains("DEBUG"))
                 {
                     blnIsValidComms = true;
-                    strDiagReadString = String.Empty;
                     strDiagReadString = "DEBUG,1";
                     break;
                 }

@@ -91,7 +91,6 @@ namespace IMU_SDK_TABBED
                 }
                 Application.DoEvents();
 
-                sSerialString = strDiagReadString;
                 sSerialString = strReadMultiString;
                 // An empty reply to the debug step already counts as one miss, so one more empty
                 // reply to any later query is enough to stop the sequence.
