@@ -209,10 +209,10 @@ namespace IMU_SDK_TABBED
 							// and 28.6479 for delta degrees. The degree factor is 180/π times the
 							// radian factor (2864.79 / 50 = 57.2958). A non-numeric rate throws
 							// FormatException, which ends the read in the outer catch.
-							drMetersUnitCoeff = 9.806550025939941 / Convert.ToDouble( strSplit );
-							drFeetUnitCoeff = 32.17372131347656 / Convert.ToDouble( strSplit );
+							drMetersUnitCoeff = 9.80655f / Convert.ToDouble( strSplit );
+							drFeetUnitCoeff = 32.17372f / Convert.ToDouble( strSplit );
 							drDeltaRadCoeff = 50.0 / Convert.ToDouble( strSplit );
-							drDeltaDegCoeff = 2864.7900390625 / Convert.ToDouble( strSplit );   
+							drDeltaDegCoeff = 2864.79f / Convert.ToDouble( strSplit );   
 							
 							zImuDevice.zConfigSettings.strDataRate = strSplit;
 							tbDiagDataRate.Text = zImuDevice.zConfigSettings.strDataRate;

@@ -103,7 +103,7 @@ namespace IMU_SDK_TABBED
                                     // Delta output in feet: the factor is the data rate over minus
                                     // standard gravity in ft/s², so 100 Hz gives 100 / -32.1737 ≈
                                     // -3.108.
-                                    rAConversion = (float)(rDataRate * (1.0) / (-32.17372131347656));
+                                    rAConversion = (float)(rDataRate * 1.0 / -32.17372f);
                                     lblDashSurgeUnits.Text = "Feet /s";
                                     lblDashSwayUnits.Text = "Feet /s";
                                     lblDashHeaveUnits.Text = "Feet /s";
@@ -113,7 +113,7 @@ namespace IMU_SDK_TABBED
                                 {
                                     // Delta output in metres: 100 Hz gives 100 / -9.80655 ≈
                                     // -10.197.
-                                    rAConversion = (float)(rDataRate * (1.0) / (-9.806550025939941));
+                                    rAConversion = (float)(rDataRate * 1.0 / Globals.G_TO_METERS_PER_SECOND);
                                     lblDashSurgeUnits.Text = "Meters /s";
                                     lblDashSwayUnits.Text = "Meters /s";
                                     lblDashHeaveUnits.Text = "Meters /s";

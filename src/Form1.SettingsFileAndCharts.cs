@@ -654,16 +654,16 @@ namespace IMU_SDK_TABBED
                                 drDataRate = System.Convert.ToInt32(dr[1].ToString());
 
                                 // parser unit conversion factors
-                                drMetersUnitCoeff = 9.806550025939941 / drDataRate;
+                                drMetersUnitCoeff = 9.80655f / drDataRate;
                                 // Each factor is its constant divided by the data rate. At a rate
                                 // of 100, the meters factor is 0.0980655..., feet 0.3217372...,
                                 // radians 0.5 and degrees 28.6479.... A rate of 0 gives Infinity
                                 // rather than an exception, because the numerators are double.
-                                drFeetUnitCoeff = 32.17372131347656 / drDataRate;
+                                drFeetUnitCoeff = 32.17372f / drDataRate;
 
                                 // rate unit conversion factors
                                 drDeltaRadCoeff = 50d / drDataRate;
-                                drDeltaDegCoeff = 2864.7900390625 / drDataRate;
+                                drDeltaDegCoeff = 2864.79f / drDataRate;
                             }
                             else if (iCount == 9) // gyro Y axis
                             {
