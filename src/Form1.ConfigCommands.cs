@@ -32,7 +32,6 @@ namespace IMU_SDK_TABBED
             tbIMUAlInOne.Enabled = false;
 
             int i = 0;
-            ExitCode ec = ExitCode.Success;
 
             //Yes/No dialog box
             DialogResult dialogResult = MessageBox.Show("Are you sure you want to reset the DEVICE to factory defaults?", "Are you sure you want to reset the device to factory defaults?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -256,7 +255,6 @@ namespace IMU_SDK_TABBED
             String strNewBaud, strNewFilt, strNewOutForm, strNewRotFmt, strNewRotUnit;
             String strNewTemp, strNewDataRate, strTemp, strNewLinU, strCustom, strCustom2, strMsync;
             bool bCustomResult = true;
-            ExitCode ec = ExitCode.Success;
 
             // Cleared before any write. Nothing in this method sets it back to true.
             zImuDevice.blnIsConfigurationRead = false;
@@ -1073,7 +1071,6 @@ namespace IMU_SDK_TABBED
         {
             tbIMUAlInOne.Enabled = false;
 
-            ExitCode eExitCode = ExitCode.Success;
             // This is the expected number of lines from ?testfilt. It serves both as the stop
             // limit and as the progress denominator. DSP or IRS devices are expected to send 65555
             // lines instead.
@@ -1109,9 +1106,6 @@ namespace IMU_SDK_TABBED
                 {
                     zImuDevice.spUUTComPort.Open();
                 }
-
-                String curDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-
 
                 // StreamWriter creates or overwrites the chosen file. Disposal at the end of the
                 // block flushes it.
@@ -1154,7 +1148,6 @@ namespace IMU_SDK_TABBED
                             {
                                 Sleep(100);
                                 Application.DoEvents();
-                                String sTemp = strDiagReadString;
                                 if (rTestFiltStringCounts != rLastCount)
                                 {
                                     rLastCount = rTestFiltStringCounts;

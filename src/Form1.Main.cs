@@ -483,7 +483,6 @@ namespace IMU_SDK_TABBED
 
             // Set to 1 on every receive event, even one that delivers no bytes.
             intConnectionWatchdog = 1;
-            string zComPortName = zPort.PortName;
 
             intBytesInBuffer = zPort.BytesToRead;
 
@@ -548,7 +547,6 @@ namespace IMU_SDK_TABBED
         {
             // Feeds one received byte into the frame assembler. A completed frame that passes its
             // checks comes back as a hex string in frameString, with blnIsFullFrame set to true.
-            byte[] crcValue = new byte[4];
             CRC crc = new CRC();
             bool blnCrcComparedGood = true;
             

@@ -152,13 +152,11 @@ namespace IMU_SDK_TABBED
             // This array is replaced by the first ReadBytes call, so its size has no effect on
             // parsing.
             byte[] bytIMUFileData = new byte[int_COM_PORTS_READ_BUFFER + 1]; // Otherwise off-by-one error on IMU Format 6
-            int iByteCount = 0;
             int iBytestoRead = 2048;
 
             int intFilePosition = 0;
             String processRawString = null;
 
-            int iCountIMUFrame = 0;
             bool isRxFullFrame = false;
 
             // Per-file state is reset here so that first-frame handling runs again for each new
@@ -205,7 +203,6 @@ namespace IMU_SDK_TABBED
                                 // frame is passed on only once.
                                 isRxFullFrame = false;
                                 processRawString = String.Empty;
-                                iCountIMUFrame++;
                                 Application.DoEvents();
                             }
                         }
@@ -228,12 +225,7 @@ namespace IMU_SDK_TABBED
         /// </summary>
         public static void GetBinaryFramedDataParser(byte uiDataByte, ref Form1.zSerialDeviceStruct zSerialDevice, ref string frameString, ref bool blnIsFullFrame)
         {
-            byte[] byteChecksumArray = new byte[4];
-            byte[] uiImu_cCalArray = new byte[RECORD_A_SIZE];
-            byte uiIMU_Data8 = 0;
-
             byte uiSeqNum;
-            CRC objCRC = new CRC();
 
             try
             {
@@ -286,9 +278,7 @@ namespace IMU_SDK_TABBED
                     zSerialDevice.bSynchronized = false;
                     zSerialDevice.bHeaderFound = false;
 
-                    // Offsets 27 and 28 are fixed positions in the buffer whatever the frame type.
-                    uiIMU_Data8 = zSerialDevice.uiByteArray[28];
-
+                    // Offset 27 is a fixed position in the buffer whatever the frame type.
                     uiSeqNum = zSerialDevice.uiByteArray[27];
                     zSerialDevice.uiByteSequenceNum = uiSeqNum;
 
